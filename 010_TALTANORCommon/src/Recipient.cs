@@ -1,4 +1,4 @@
-using MAPIMailMessage;
+using static TALTANOR.Common.MAPIMailMessage;
 
 namespace TALTANOR.Common
 {

@@ -1,4 +1,4 @@
-using MAPIMailMessage;
+using static TALTANOR.Common.MAPIMailMessage;
 using System;
 using System.Collections;
 using System.Runtime.InteropServices;
