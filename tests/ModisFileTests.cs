@@ -40,7 +40,38 @@ namespace TALTANOR.Tests
             Assert.Equal(MODISFileInfo.ListOfMakes[1], header.Make);
 
             Assert.True(file.SetAdditionalInfo("second note"));
-            Assert.Equal("second note", new DortatroFile(path).GetAdditionalInfo());
+            Assert.True(file.SetHeaderInfo(2012, "Ford", string.Empty, "MAF Sensor", "Bad"));
+
+            DortatroFile reread = new DortatroFile(path);
+            Assert.Equal("second note", reread.GetAdditionalInfo());
+            header = reread.GetHeaderInfo();
+            Assert.Equal(2012, header.Year);
+            Assert.Equal("Ford", header.Make);
+            Assert.Equal("MAF Sensor", header.TestSensor);
+            Assert.Equal("Bad", header.TestConditionResult);
+            Assert.Equal("first note", Encoding.Unicode.GetString(File.ReadAllBytes(path + ".bak"), 20, 20));
+        }
+
+        [Fact]
+        public void NoteOverThreeThousandBytesIsRefusedAndTheOldNoteStays()
+        {
+            string path = MakeDataFile("RUN2.SCM", 30, 1, 2, 0, "kept");
+
+            new DortatroFile(path).SetAdditionalInfo(new string('x', 1501));
+
+            Assert.Equal("kept", new DortatroFile(path).GetAdditionalInfo());
+        }
+
+        [Fact]
+        public void UnselectedYearIsWrittenAsTheNoSelectionPattern()
+        {
+            string path = MakeDataFile("RUN3.LSS", 30, 1, 2, 0, "note");
+
+            // The Data Manager passes -1 when no year is selected.
+            Assert.True(new DortatroFile(path).SetHeaderInfo(-1, "Ford", string.Empty, string.Empty, string.Empty));
+
+            Assert.Equal(-999, BitConverter.ToInt32(File.ReadAllBytes(path), 4));
+            Assert.Equal(0, new DortatroFile(path).GetHeaderInfo().Year);
         }
     }
 }

@@ -240,9 +240,7 @@ namespace TALTANOR.Common
             //  ex) PDL3000(TM)
             if (volumeName.Contains("(TM)"))
             {
-                // Removes four characters from the first '(', so a name containing another '('
-                // before "(TM)" loses the wrong part.
-                volumeName = volumeName.Remove(volumeName.IndexOf('('), 4);
+                volumeName = volumeName.Remove(volumeName.IndexOf("(TM)"), 4);
             }
             return volumeName;
         }

@@ -86,8 +86,7 @@ namespace TALTANOR.Common
 		{
 			get
 			{
-				int extensionIndex = this.FileInfo.Name.LastIndexOf(FileInfo.Extension);
-				return this.FileInfo.Name.Substring(0, extensionIndex);
+				return this.FileInfo.Name.Substring(0, this.FileInfo.Name.Length - FileInfo.Extension.Length);
 			}
 		}
 
@@ -463,7 +462,6 @@ namespace TALTANOR.Common
 		private bool SetPIDSAdditionalInfo(string additionalInfoString)
 		{
 			bool retVal = false;
-			string oldNotes = string.Empty;
 
 			try
 			{
@@ -485,8 +483,8 @@ namespace TALTANOR.Common
 							{
 								if(line.ToLower().Contains(" description="))
 								{
-									oldNotes = System.Text.RegularExpressions.Regex.Match(line, "[Dd][Ee][Ss][Cc][Rr][Ii][Pp][Tt][Ii][Oo][Nn]=\"(.*)\"").Groups[1].Value;
-									line = line.Replace(oldNotes, additionalInfoString);
+									System.Text.RegularExpressions.Group oldNotes = System.Text.RegularExpressions.Regex.Match(line, "[Dd][Ee][Ss][Cc][Rr][Ii][Pp][Tt][Ii][Oo][Nn]=\"(.*)\"").Groups[1];
+									line = line.Remove(oldNotes.Index, oldNotes.Length).Insert(oldNotes.Index, additionalInfoString);
 								}
 								else
 								{
@@ -536,7 +534,7 @@ namespace TALTANOR.Common
 
 				if (codesFile != null)
 				{
-					string date = codesFile.DateCreated.Replace(Environment.NewLine, String.Empty).Trim();
+					string date = codesFile.DateCreated?.Replace(Environment.NewLine, String.Empty).Trim();
 
 					if (codesFile.VehicleIdentificationNumber != null)
 					{
@@ -681,7 +679,7 @@ namespace TALTANOR.Common
 			if (ContainsExtension(this.FileExtension, FILE_EXTENSIONS_LSPI_PRESET) || ContainsExtension(this.FileExtension, FILE_EXTENSIONS_LSPI) || ContainsExtension(this.FileExtension, FILE_EXTENSIONS_SCANNER_MODIS))
 			{
 				ModisHeaderInfo modisHeaderInfo = new ModisHeaderInfo();
-				modisHeaderInfo.Year = year.ToString();
+				modisHeaderInfo.Year = year > 0 ? year.ToString() : String.Empty;
 				modisHeaderInfo.Make = make;
 				modisHeaderInfo.Model = model;
 				modisHeaderInfo.TestSensor = testSensor;
@@ -691,7 +689,7 @@ namespace TALTANOR.Common
 
 			if (ContainsExtension(this.FileExtension, FILE_EXTENSIONS_SCOPE) || ContainsExtension(this.FileExtension, FILE_EXTENSIONS_SCOPE_PRESET))
 			{
-				ScopeHeaderInfo scopeInfo = new ScopeHeaderInfo();
+				ScopeHeaderInfo scopeInfo = this.ReadScopeHeader();
 				scopeInfo.Year = year;
 				scopeInfo.Make = make;
 				scopeInfo.Model = model;
