@@ -20,6 +20,8 @@ namespace TALTANOR.DeviceManagement
         protected List<IDevice> m_diskDevices = new List<IDevice>();
         protected List<IDevice> m_dortatroDevices = new List<IDevice>();
         private ManagementEventWatcher m_deviceEventWatcher;
+        // Used instead of the WMI watcher where WMI cannot start (Mono).
+        private Timer m_drivePollTimer;
 
         // cache BE MINDFUL OF THREADING
         private List<DriveInfo> _driveList;
@@ -59,7 +61,15 @@ namespace TALTANOR.DeviceManagement
         {
             // Watching begins at construction, before Start has scanned the drives, so an event
             // can arrive while _driveList is still null.
-            this.StartDiskConnectionWatcher();
+            try
+            {
+                this.StartDiskConnectionWatcher();
+            }
+            catch (NotImplementedException)
+            {
+                // No WMI events here (Mono): the drive list is read every 3 s instead.
+                this.m_drivePollTimer = new Timer(PollDrives, null, 3000, 3000);
+            }
         }
 
         ~DeviceControllerBase()
@@ -108,6 +118,10 @@ namespace TALTANOR.DeviceManagement
             if (this.m_deviceEventWatcher != null)
             {
                 this.m_deviceEventWatcher.Stop();
+            }
+            if (this.m_drivePollTimer != null)
+            {
+                this.m_drivePollTimer.Dispose();
             }
         }
 
@@ -180,6 +194,40 @@ namespace TALTANOR.DeviceManagement
             this.m_deviceEventWatcher.Options.Timeout = ManagementOptions.InfiniteTimeout;
             this.m_deviceEventWatcher.EventArrived += new EventArrivedEventHandler(OnDiskEvent);
             this.m_deviceEventWatcher.Start();
+        }
+
+        /// <summary>
+        /// Stands in for the WMI creation and deletion events: drives not in the last list are
+        /// added, drives gone from it removed. Skipped until Start has read the drives, and while
+        /// an earlier poll is still busy (a device message box may be open).
+        /// </summary>
+        private void PollDrives(object state)
+        {
+            if (this._driveList == null || !Monitor.TryEnter(this.m_drivePollTimer))
+            {
+                return;
+            }
+            try
+            {
+                List<DriveInfo> newDriveList = GetDriveList(false);
+                foreach (DriveInfo newDrive in newDriveList.FindAll(new DriveInfoSearcher(this._driveList).IsNewDevice))
+                {
+                    this.AddDevice(newDrive);
+                }
+                foreach (DriveInfo removedDrive in DriveInfoSearcher.FindRemovedDrives(this._driveList, newDriveList))
+                {
+                    this.RemoveDevice(removedDrive);
+                }
+                this._driveList = newDriveList;   // BE MINDFUL OF THREADING
+            }
+            catch (Exception ex)
+            {
+                Logger.WriteLine("DeviceControllerBase.PollDrives() " + ex.Message);
+            }
+            finally
+            {
+                Monitor.Exit(this.m_drivePollTimer);
+            }
         }
 
         protected virtual void OnDiskEvent(object sender, EventArrivedEventArgs e)
@@ -309,7 +357,7 @@ namespace TALTANOR.DeviceManagement
         /// </summary>
         public bool FindDevice(IDevice device)
         {
-            string findDrive = _driveName.Trim(Path.DirectorySeparatorChar);
+            string findDrive = _driveName.TrimEnd(Path.DirectorySeparatorChar);
             return (string.Compare(device.DriveLetter, findDrive, true) == 0);
         }
     }
