@@ -26,8 +26,9 @@ namespace TALTANOR.Host
 
             // Slots: 0 date, 1 name, 2 address 1, 3 city line, 4 phones, 5 to 7 messages. The
             // second array adds Address 2 at 3 and shifts the rest down by one.
-            _header = new string[8];
-            _address2header = new string[9];
+            // Empty rather than null: Mono's TextBox.Lines cannot take null lines.
+            _header = new string[] { "", "", "", "", "", "", "", "" };
+            _address2header = new string[] { "", "", "", "", "", "", "", "", "" };
 
             // Built once from the current culture, so the preview date follows the user's short
             // date and time patterns.

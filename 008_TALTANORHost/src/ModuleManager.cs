@@ -163,7 +163,7 @@ namespace TALTANOR.Host
             foreach (TALTANOR.Host.Configuration.XtModuleElement element in ((TALTANOR.Host.Configuration.XtFrameworkSection)ConfigurationManager.GetSection("XtFramework")).XtModules)
             {
                 // Each entry is handled on its own, so one bad entry does not stop the rest. Only
-                // the four exception types below are caught here.
+                // the five exception types below are caught here.
                 try
                 {
                     // Throws instead of returning null. A missing or unloadable assembly raises
@@ -241,6 +241,16 @@ namespace TALTANOR.Host
                         "Unable to find assembly file - " + element.Name +
                         Environment.NewLine +
                         "Exception Type: FileNotFoundException;" +
+                        Environment.NewLine +
+                        e.Message);
+                }
+                catch (TypeLoadException e)
+                {
+                    // Mono reports a missing module assembly this way.
+                    Trace.WriteLine(
+                        "Unable to load module type - " + element.Type +
+                        Environment.NewLine +
+                        "Exception Type: TypeLoadException;" +
                         Environment.NewLine +
                         e.Message);
                 }

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Threading;
 using TALTANOR.Host.Properties;
 using TALTANOR.Common;
-using TALTANOR.Common.ApplicationPreferences;
+using static TALTANOR.Common.ApplicationPreferences;
 
 namespace TALTANOR.Host
 {

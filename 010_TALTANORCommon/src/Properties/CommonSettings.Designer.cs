@@ -51,7 +51,7 @@ namespace TALTANOR.Common.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("ShopStream Connect")]
+        [global::System.Configuration.DefaultSettingValueAttribute("TALTANOR")]
         public string CommAppDataFolder {
             get {
                 return ((string)(this["CommAppDataFolder"]));
