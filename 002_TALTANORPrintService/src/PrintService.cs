@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Drawing.Printing;
 using TALTANOR.PrintService.Interface;
 using TALTANOR.Common;
-using TALTANOR.Common.ApplicationPreferences;
+using static TALTANOR.Common.ApplicationPreferences;
 
 namespace TALTANOR.PrintService
 {

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using TALTANOR.Common;
 using TALTANOR.DeviceManagement;
+using TALTANOR.PrintService;
 using TALTANOR.Host.Properties;
 
 namespace TALTANOR.Host
@@ -30,6 +31,7 @@ namespace TALTANOR.Host
             // Services are registered before the modules initialize, which is when modules ask
             // the broker for them.
             m_broker.Register(new DortatroDeviceWatcherService());
+            m_broker.Register(new PrintServiceProvider());
             m_moduleManager.ModuleAdded += ModuleManager_ModulesChanged;
             m_moduleManager.ModuleRemoved += ModuleManager_ModulesChanged;
             m_moduleManager.Initialize(m_broker);
