@@ -22,7 +22,7 @@ namespace TALTANOR.Viewer.XMLCodesViewer.Helpers
         /// Uses the whole icon (Int32Rect.Empty) with no resizing. The icon handle must be valid
         /// during the call.
         /// </summary>
-        public static ImageSource IconToImageSource(Icon icon)
+        public static ImageSource IconToImageSource(this Icon icon)
         {
             return Imaging.CreateBitmapSourceFromHIcon(
                 icon.Handle,
