@@ -3,6 +3,7 @@ namespace Dortatro.Diagnostics.Products.CLI
 {
     public enum HostApplicationType
     {
-        Host
+        Host,
+        DesktopInteractive
     }
 }

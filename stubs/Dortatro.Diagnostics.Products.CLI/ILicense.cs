@@ -15,5 +15,7 @@ namespace Dortatro.Diagnostics.Products.CLI
         Version BuildVersion { get; }
 
         string Market { get; }
+
+        SaleStatus SaleStatus { get; }
     }
 }

@@ -20,5 +20,7 @@ namespace Dortatro.Diagnostics.Products.CLI
         public Version BuildVersion { get { return null; } }
 
         public string Market { get { return null; } }
+
+        public SaleStatus SaleStatus { get { return SaleStatus.Unknown; } }
     }
 }

@@ -13,6 +13,21 @@ namespace SOD.Common
     public static class ZipLibrary
     {
         /// <summary>
+        /// Progress of ExtractArchive in percent of the entries extracted.
+        /// </summary>
+        public class ArchiveProgressEventArgs : EventArgs
+        {
+            public ArchiveProgressEventArgs(int progressPercentage)
+            {
+                ProgressPercentage = progressPercentage;
+            }
+
+            public int ProgressPercentage { get; private set; }
+        }
+
+        public static event EventHandler<ArchiveProgressEventArgs> ArchiveProgressChanged;
+
+        /// <summary>
         /// Zips the given files into zipFile. Entry names are the files' paths relative to baseDir.
         /// The last two arguments are not used here.
         /// </summary>
@@ -41,7 +56,8 @@ namespace SOD.Common
 
         /// <summary>
         /// Extracts every entry of zipFile under destDir. With OverwriteMethod.Never an existing file
-        /// is kept. The fourth and last arguments are not used here.
+        /// is kept. ArchiveProgressChanged is raised as each entry is taken. The fourth and last arguments
+        /// are not used here.
         /// </summary>
         public static void ExtractArchive(string zipFile, string destDir, string password, object filter,
             OverwriteMethod overwrite, bool flatten)
@@ -50,8 +66,11 @@ namespace SOD.Common
             {
                 if (!string.IsNullOrEmpty(password))
                     zip.Password = password;
+                long done = 0;
                 foreach (ZipEntry entry in zip)
                 {
+                    done++;
+                    ArchiveProgressChanged?.Invoke(null, new ArchiveProgressEventArgs((int)(done * 100 / zip.Count)));
                     string target = Path.Combine(destDir, entry.Name.Replace('/', Path.DirectorySeparatorChar));
                     if (entry.IsDirectory)
                     {

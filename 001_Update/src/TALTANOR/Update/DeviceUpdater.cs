@@ -466,7 +466,7 @@ namespace TALTANOR.Update
 
             // check permission to update with server
             Logger.WriteLine("DeviceUpdater: Check Device Upgrade Eligibility - Build Device Check Response");
-            TALTANOR.Update.TALTANORProxyWebService.DeviceCheckResponse ightPingResult = new Update.TALTANORProxyWebService.DeviceCheckResponse();
+            TALTANOR.Update.TALTANORProxyWebService.DeviceCheckResponse ightPingResult = new TALTANORProxyWebService.DeviceCheckResponse();
             try
             {
                 Logger.WriteLine("DeviceUpdater: Check Device Upgrade Eligibility - Device Ping");

@@ -243,14 +243,15 @@ namespace TALTANOR.Update
         private bool CheckConnection()
         {
             // Connectivity needs both an interface that has sent and received traffic and a
-            // successful HTTP request to the probe URL. Any exception counts as no connection.
+            // successful HTTP request to the probe URL (a setting). Any exception counts as no
+            // connection.
             try
             {
                 if (IsNetworkAvailable())
                 {
                     using (WebClient wClient = new WebClient())
                     {
-                        using (wClient.OpenRead("http://google.com/generate_204"))
+                        using (wClient.OpenRead(Settings.Default.ConnectionProbeUrl))
                         {
                             // A successful probe re-arms the one-time warning dialog so it can
                             // show again after the next outage.

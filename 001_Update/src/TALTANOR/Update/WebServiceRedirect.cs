@@ -1,5 +1,6 @@
 using TALTANOR.Common;
 using TALTANOR.Update.Interface;
+using TALTANOR.Update.Properties;
 using System.Collections.Generic;
 
 namespace TALTANOR.Update
@@ -10,8 +11,8 @@ namespace TALTANOR.Update
     internal class WebServiceRedirect
     {
         /// <summary>
-        /// Each mode maps to a proxy URL and to the configuration file that selects it. Production
-        /// has no file and is the fallback.
+        /// Each mode maps to a proxy URL, read from the settings, and to the configuration file that
+        /// selects it. Production has no file and is the fallback.
         /// </summary>
         private static Dictionary<UpdateMechanismTypes, string> _subProxy;
         private static Dictionary<UpdateMechanismTypes, string> _triggers;
@@ -26,10 +27,10 @@ namespace TALTANOR.Update
         {
             _subProxy = new Dictionary<UpdateMechanismTypes, string>();
             _triggers = new Dictionary<UpdateMechanismTypes, string>();
-            _subProxy.Add(UpdateMechanismTypes.Production, "https://subscriptions.example/ProxyWebService.asmx");
-            _subProxy.Add(UpdateMechanismTypes.Staging, "https://staging.subscriptions.example/ProxyWebService.asmx");
-            _subProxy.Add(UpdateMechanismTypes.Sandbox, "https://sandbox.subscriptions.example/ProxyService/ProxyWebService.asmx");
-            _subProxy.Add(UpdateMechanismTypes.Development, "https://dev.subscriptions.example/ProxyService/ProxyWebService.asmx");
+            _subProxy.Add(UpdateMechanismTypes.Production, Settings.Default.ProxyWebServiceUrl_Production);
+            _subProxy.Add(UpdateMechanismTypes.Staging, Settings.Default.ProxyWebServiceUrl_Staging);
+            _subProxy.Add(UpdateMechanismTypes.Sandbox, Settings.Default.ProxyWebServiceUrl_Sandbox);
+            _subProxy.Add(UpdateMechanismTypes.Development, Settings.Default.ProxyWebServiceUrl_Development);
             _triggers.Add(UpdateMechanismTypes.Production, string.Empty);
             _triggers.Add(UpdateMechanismTypes.Staging, CommonResources.StagingConfigFileLocation);
             _triggers.Add(UpdateMechanismTypes.Sandbox, CommonResources.SandboxConfigFileLocation);

@@ -87,5 +87,50 @@ namespace TALTANOR.Update.Properties {
                 return ((string)(this["CommAppDataFolder"]));
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://subscriptions.example/ProxyWebService.asmx")]
+        public string ProxyWebServiceUrl_Production {
+            get {
+                return ((string)(this["ProxyWebServiceUrl_Production"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://staging.subscriptions.example/ProxyWebService.asmx")]
+        public string ProxyWebServiceUrl_Staging {
+            get {
+                return ((string)(this["ProxyWebServiceUrl_Staging"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://sandbox.subscriptions.example/ProxyService/ProxyWebService.asmx")]
+        public string ProxyWebServiceUrl_Sandbox {
+            get {
+                return ((string)(this["ProxyWebServiceUrl_Sandbox"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://dev.subscriptions.example/ProxyService/ProxyWebService.asmx")]
+        public string ProxyWebServiceUrl_Development {
+            get {
+                return ((string)(this["ProxyWebServiceUrl_Development"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://google.com/generate_204")]
+        public string ConnectionProbeUrl {
+            get {
+                return ((string)(this["ConnectionProbeUrl"]));
+            }
+        }
     }
 }

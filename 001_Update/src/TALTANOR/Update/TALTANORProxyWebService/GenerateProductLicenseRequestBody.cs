@@ -1,0 +1,13 @@
+namespace TALTANOR.Update.TALTANORProxyWebService {
+    
+    
+    /// <summary>
+    /// Parameters of GenerateProductLicense, written as elements in this order.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://tempuri.org/")]
+    public class GenerateProductLicenseRequestBody {
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public LicenseRequest request;
+    }
+}

@@ -1,0 +1,13 @@
+namespace TALTANOR.Update.TALTANORProxyWebService {
+    
+    
+    /// <summary>
+    /// Result of GetDeviceInfo.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://tempuri.org/")]
+    public class GetDeviceInfoResponseBody {
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public ArrayOfNameValuePair GetDeviceInfoResult;
+    }
+}
