@@ -68,6 +68,8 @@ namespace TALTANOR.Common
                     client.PickupDirectoryLocation = OutboxFolder;
                     client.Send(message);
                 }
+                // Mono's MailMessage.Dispose leaves the attached files open; they are closed here.
+                message.Attachments.Dispose();
             }
         }
     }

@@ -445,7 +445,8 @@ namespace TALTANOR.DataManagement.VisualComponents
             try
             {
                 IDataObject dataInClipboard = Clipboard.GetDataObject();
-                if (dataInClipboard.GetDataPresent(DataFormats.Text))
+                // Mono gives no data object at all for an empty clipboard.
+                if (dataInClipboard != null && dataInClipboard.GetDataPresent(DataFormats.Text))
                 {
                     // The text is split on the first ':' only, so drive letters in the paths stay
                     // intact. For example, "<key>:C:\a.x;C:\b.x" splits into "<key>" and
@@ -506,7 +507,8 @@ namespace TALTANOR.DataManagement.VisualComponents
             {
                 // If the clipboard cannot be read, the empty catch below leaves every menu item in
                 // its previous enabled state.
-                res = (string)Clipboard.GetDataObject().GetData(DataFormats.Text);
+                // Mono gives no data object at all for an empty clipboard, which means no text.
+                res = (string)Clipboard.GetDataObject()?.GetData(DataFormats.Text);
                 if ((null != res) && (res.StartsWith(Glossary.ClipboardKey)))
                 {
                     this.pasteToolStripMenuItem1.Enabled = true;
@@ -564,6 +566,11 @@ namespace TALTANOR.DataManagement.VisualComponents
                     graphPrint.CopyFromScreen(this.PointToScreen(Point.Empty), Point.Empty, bitmapPrint.Size);
                 }
                 print.PrintImage(bitmapPrint);
+            }
+            catch (System.Drawing.Printing.InvalidPrinterException)
+            {
+                // Mono's print dialog can be confirmed with no printer; printing then throws.
+                MessageBox.Show(CommonStrings.Text_NoPrinters_Installed, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             finally
             {

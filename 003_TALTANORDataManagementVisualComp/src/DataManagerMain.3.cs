@@ -1028,8 +1028,15 @@ namespace TALTANOR.DataManagement.VisualComponents
             }
         }
 
+        // Set while FilesListTabPage_Enter runs. Mono raises the tab page's Enter again from
+        // inside the list's Select() below, which without this would recurse without end.
+        private bool _enteringFilesListTab;
+
         private void FilesListTabPage_Enter(object sender, EventArgs e)
         {
+            if (_enteringFilesListTab)
+                return;
+            _enteringFilesListTab = true;
             try
             {
                 if (ActiveFilesList != null)
@@ -1063,6 +1070,10 @@ namespace TALTANOR.DataManagement.VisualComponents
             }
             // No tabPage or SelectedTab
             catch (InvalidCastException ) { }
+            finally
+            {
+                _enteringFilesListTab = false;
+            }
         }
 
         #region Pane States

@@ -296,7 +296,8 @@ namespace TALTANOR.DataManagement.VisualComponents
 
         public void Clear()
         {
-            foreach (ListViewItem itemToRemove in ucFilesListView.Items)
+            // A copy is walked: removing rows while walking the list itself skips rows on Mono.
+            foreach (ListViewItem itemToRemove in new ArrayList(ucFilesListView.Items))
             {
                 this.Remove(itemToRemove.Tag as DortatroFile);
             }

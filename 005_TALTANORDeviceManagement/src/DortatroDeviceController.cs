@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 
 using TALTANOR.Common;
@@ -14,6 +15,10 @@ namespace TALTANOR.DeviceManagement
     /// </summary>
     public class DortatroDeviceController : DeviceControllerBase
     {
+        // The thread that made the controller: in the program the UI thread, where a device
+        // message must be shown, since the drive poll adds devices from a thread-pool thread.
+        private readonly SynchronizationContext m_uiContext = SynchronizationContext.Current;
+
         #region Constructors
 
         public DortatroDeviceController()
@@ -51,10 +56,11 @@ namespace TALTANOR.DeviceManagement
                     {
                         // InnerException is always set here, since InitDeviceInfo wraps every
                         // failure with an inner exception.
-                        TopMostMessageBox.Show(DevMgmt_Resources.Text_DeviceInit_Error + Environment.NewLine + Environment.NewLine + "[" + ex.InnerException.Message + "]"
+                        SendOrPostCallback show = state => TopMostMessageBox.Show(DevMgmt_Resources.Text_DeviceInit_Error + Environment.NewLine + Environment.NewLine + "[" + ex.InnerException.Message + "]"
                             , Application.ProductName
                             , MessageBoxButtons.OK
                             , MessageBoxIcon.Exclamation);
+                        if (m_uiContext != null) m_uiContext.Send(show, null); else show(null);
                         // A device that fails initialisation is kept as a plain disk, so the drive
                         // stays visible.
                         device = DeviceFactory.CreateDiskDrive(device.DriveLetter);

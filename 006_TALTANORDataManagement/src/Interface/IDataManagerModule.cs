@@ -1,0 +1,9 @@
+namespace TALTANOR.DataManagement.Interface
+{
+    /// <summary>
+    /// Marks the data manager module among the host's modules.
+    /// </summary>
+    public interface IDataManagerModule
+    {
+    }
+}
