@@ -170,23 +170,26 @@ namespace TALTANOR.Update.VisualComponents
 
         protected override void OnClosing(CancelEventArgs e)
         {
-            // Each removal must match an addition in the constructor. ApplyStatusChanged is not
-            // listed because it is attached later, in SetForApplying.
-            this._updater.UpdateCheckBegin -= new EventHandler(_updater_UpdateCheckBegin);
-            this._updater.UpdateCheckProgressChanged -= new EventHandler<UpdateProgressChangedEventArgs>(_updater_UpdateCheckProgressChanged);
-            this._updater.UpdateCheckComplete -= new EventHandler<CheckUpdatesCompleteEventArgs>(_updater_UpdateCheckComplete);
-            this._updater.UpdateGetBegin -= new EventHandler(_updater_UpdateGetBegin);
-            this._updater.UpdateGetProgressChanged -= new EventHandler<UpdateProgressChangedEventArgs>(_updater_UpdateGetProgressChanged);
-            this._updater.UpdateGetComplete -= new EventHandler<GetUpdateCompleteEventArgs>(_updater_UpdateGetComplete);
-            this._updater.UpdateApplyBegin -= new EventHandler<ApplyUpdateBeginEventArgs>(_updater_UpdateApplyBegin);
-            this._updater.UpdateApplyComplete -= new EventHandler<ApplyUpdateCompleteEventArgs>(_updater_UpdateApplyComplete);
-            this._updater.UpdateFailed -= new EventHandler<UpdateFailedEventArgs>(_updater_UpdateFailed);
-
             // Only an updater that is neither New nor Complete needs confirmation. CancelUpdate
             // returns false when the user answers No, and that keeps the form open.
             if (this._updater.State != UpdateState.New && this._updater.State != UpdateState.Complete)
             {
                 e.Cancel = !this.CancelUpdate();
+            }
+            if (!e.Cancel)
+            {
+                // Each removal must match an addition in the constructor. ApplyStatusChanged is not
+                // listed because it is attached later, in SetForApplying. A form kept open still
+                // follows the updater.
+                this._updater.UpdateCheckBegin -= new EventHandler(_updater_UpdateCheckBegin);
+                this._updater.UpdateCheckProgressChanged -= new EventHandler<UpdateProgressChangedEventArgs>(_updater_UpdateCheckProgressChanged);
+                this._updater.UpdateCheckComplete -= new EventHandler<CheckUpdatesCompleteEventArgs>(_updater_UpdateCheckComplete);
+                this._updater.UpdateGetBegin -= new EventHandler(_updater_UpdateGetBegin);
+                this._updater.UpdateGetProgressChanged -= new EventHandler<UpdateProgressChangedEventArgs>(_updater_UpdateGetProgressChanged);
+                this._updater.UpdateGetComplete -= new EventHandler<GetUpdateCompleteEventArgs>(_updater_UpdateGetComplete);
+                this._updater.UpdateApplyBegin -= new EventHandler<ApplyUpdateBeginEventArgs>(_updater_UpdateApplyBegin);
+                this._updater.UpdateApplyComplete -= new EventHandler<ApplyUpdateCompleteEventArgs>(_updater_UpdateApplyComplete);
+                this._updater.UpdateFailed -= new EventHandler<UpdateFailedEventArgs>(_updater_UpdateFailed);
             }
             // Listeners hear about the close only when it was not cancelled.
             if (this.updateManagerClosed != null && !e.Cancel)

@@ -1,9 +1,14 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using TALTANOR.Common;
 using TALTANOR.DeviceManagement;
+using TALTANOR.DeviceManagement.Interface;
 using TALTANOR.PrintService;
 using TALTANOR.Host.Properties;
+using TALTANOR.Update;
+using TALTANOR.Update.Interface;
+using TALTANOR.Update.VisualComponents;
 
 namespace TALTANOR.Host
 {
@@ -129,6 +134,75 @@ namespace TALTANOR.Host
         {
             base.OnShown(e);
             SplashScreen.CloseSplash();
+
+            // The program and each device plugged in are checked for updates in the background;
+            // the update wizard shows when an update is found.
+            StartUpdateCheck(() => new AppUpdater(UpdateInfoUri, UpdateMechanism));
+            IDeviceConnectionWatcher watcher = (IDeviceConnectionWatcher)m_broker.GetProvidersOf(typeof(IDeviceConnectionWatcher))
+                .First().GetService(typeof(IDeviceConnectionWatcher));
+            watcher.DeviceAdded += DeviceWatcher_DeviceAdded;
+        }
+
+        // The updaters take the address of their version information, which neither reads (both
+        // ask the update service, whose address is in the settings); it is only logged.
+        private const string UpdateInfoUri = "http://diagnostics.example/";
+
+        /// <summary>
+        /// The update service the common settings name: a mode's name, or "Customer" (the
+        /// default), the production service.
+        /// </summary>
+        private static UpdateMechanismTypes UpdateMechanism
+        {
+            get
+            {
+                UpdateMechanismTypes mode;
+                return Enum.TryParse(CommonResources.UpdateMechanismType, true, out mode) ? mode : UpdateMechanismTypes.Production;
+            }
+        }
+
+        private void DeviceWatcher_DeviceAdded(object sender, DeviceEventArgs e)
+        {
+            if (e.Device.IsDortatroDevice)
+            {
+                StartUpdateCheck(() => new DeviceUpdater(e.Device, UpdateInfoUri, UpdateMechanism));
+            }
+        }
+
+        /// <summary>
+        /// Starts a background check with a hidden update wizard, which is shown on its found page
+        /// when the check finds an update and disposed when the check ends without one. The
+        /// updater's events may come from other threads; they are handled on this one.
+        /// </summary>
+        private void StartUpdateCheck(Func<IUpdater> newUpdater)
+        {
+            UpdateManager manager = null;
+            try
+            {
+                IUpdater updater = newUpdater();
+                manager = new UpdateManager(updater);
+                // The wizard's window is made now, so the wizard can pass the updater's events on
+                // to this thread before it is shown.
+                IntPtr handle = manager.Handle;
+                updater.UpdateCheckComplete += (s, e) => BeginInvoke(new MethodInvoker(() =>
+                {
+                    if (e.UpdateExFound && e.UpdateEx != null)
+                        manager.Show(UpdateManager.ShowState.State_Found, e.UpdateEx);
+                    else if (e.Update != null)
+                        manager.Show(UpdateManager.ShowState.State_Found, e.Update);
+                }));
+                // Installing a program update needs the program closed.
+                updater.UpdateApplyBegin += (s, e) => { if (e.CloseApp) BeginInvoke(new MethodInvoker(Close)); };
+                // The wizard also reports the end of the check when the check, or a download it
+                // started, fails after it was shown; the user then closes it.
+                manager.backgroundUpdateComplete += (s, e) => BeginInvoke(new MethodInvoker(() => { if (!manager.Visible) manager.Dispose(); }));
+                manager.BackgroundCheckForUpdates();
+            }
+            catch (Exception ex)
+            {
+                Logger.WriteLine("Shell: update check failed: " + ex);
+                if (manager != null)
+                    manager.Dispose();
+            }
         }
 
         protected override void OnFormClosed(FormClosedEventArgs e)

@@ -1,0 +1,8 @@
+// Stand-in for SerializableAppearanceObject of the DevExpress WinForms controls: the appearance of
+// an editor button.
+namespace DevExpress.Utils
+{
+    public class SerializableAppearanceObject : AppearanceObject
+    {
+    }
+}
