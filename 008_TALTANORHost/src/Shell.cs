@@ -37,6 +37,7 @@ namespace TALTANOR.Host
             // the broker for them.
             m_broker.Register(new DortatroDeviceWatcherService());
             m_broker.Register(new PrintServiceProvider());
+            m_broker.Register(new PlainFileViewer.PlainFileViewerProvider());
             m_moduleManager.ModuleAdded += ModuleManager_ModulesChanged;
             m_moduleManager.ModuleRemoved += ModuleManager_ModulesChanged;
             m_moduleManager.Initialize(m_broker);
