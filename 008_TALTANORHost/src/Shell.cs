@@ -161,11 +161,14 @@ namespace TALTANOR.Host
             }
         }
 
+        /// <summary>
+        /// The watcher may report from another thread; the wizard is made on this one.
+        /// </summary>
         private void DeviceWatcher_DeviceAdded(object sender, DeviceEventArgs e)
         {
             if (e.Device.IsDortatroDevice)
             {
-                StartUpdateCheck(() => new DeviceUpdater(e.Device, UpdateInfoUri, UpdateMechanism));
+                BeginInvoke(new MethodInvoker(() => StartUpdateCheck(() => new DeviceUpdater(e.Device, UpdateInfoUri, UpdateMechanism))));
             }
         }
 
