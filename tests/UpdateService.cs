@@ -39,6 +39,7 @@ namespace TALTANOR.Tests
                 Settings.Default.CommAppDataFolder));
             Server = new UpdateServer.UpdateServer(Folder, 0);
             Server.Start();
+            AppDomain.CurrentDomain.DomainUnload += (s, e) => Directory.Delete(Folder, true);
             Settings.Default["ProxyWebServiceUrl_Production"] = Server.BaseUrl + "ProxyWebService.asmx";
             Settings.Default["ConnectionProbeUrl"] = Server.BaseUrl + "generate_204";
             Settings.Default["SdupdatesServer"] = Server.BaseUrl;
