@@ -88,6 +88,8 @@ namespace TALTANOR.Tests
             box.Text = Path.Combine(_dir, folder);
             typeof(DataManagerMain).GetMethod("ToolStripTextBoxFolderExplorer_KeyPress", Private)
                 .Invoke(_main, new object[] { box, new KeyPressEventArgs('\r') });
+            // A folder job on the wrong folder would change a parent of the test's folder.
+            Assert.Equal(Path.Combine(_dir, folder).TrimEnd('/'), Field<DirectoryTreeUserControl>("ucDirectoryTree").SelectedPath.FullName.TrimEnd('/'));
         }
 
         private void Select(string fileName)

@@ -137,7 +137,8 @@ namespace TALTANOR.Tests
 
             Assert.Equal(Update_Resources.Text_Download_Failed, failed.Error.Message);
             Assert.False(File.Exists(update.FullPath));
-            Assert.Equal(UpdateState.Failed, updater.State);
+            // The updater raises UpdateFailed before it sets its state.
+            Assert.True(SpinWait.SpinUntil(() => updater.State == UpdateState.Failed, 10000), updater.State.ToString());
         }
 
         [Fact]

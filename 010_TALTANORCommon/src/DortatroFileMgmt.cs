@@ -580,6 +580,9 @@ namespace TALTANOR.Common
                 state = true;
             }
             catch (UnauthorizedAccessException) { }
+            // A folder removed since it was listed (a busy temp folder) is left out, so the rest
+            // of its level is still read.
+            catch (DirectoryNotFoundException) { }
             return state;
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.Reflection;
 using System.ServiceModel;
+using System.Threading;
 using Dortatro.Diagnostics.Products.CLI;
 using TALTANOR.Update.Properties;
 using TALTANOR.Update.TALTANORProxyWebService;
@@ -168,6 +169,10 @@ namespace TALTANOR.Update
             BasicHttpBinding binding = new BasicHttpBinding(_url.StartsWith("https:", StringComparison.OrdinalIgnoreCase)
                 ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None);
             TALTANORProxyWebServiceSoapClient client = new TALTANORProxyWebServiceSoapClient(binding, new EndpointAddress(_url));
+            // Under Mono the web stack may post a continuation to the caller's WinForms
+            // synchronization context, which this blocking call holds up until it times out.
+            SynchronizationContext context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
             try
             {
                 T result = call(client);
@@ -178,6 +183,10 @@ namespace TALTANOR.Update
             {
                 client.Abort();
                 throw;
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(context);
             }
         }
 
