@@ -250,6 +250,37 @@ namespace TALTANOR.Tests
         }
 
         [Fact]
+        public void ShortcutKeysOfTheMenuMergedIntoTheHostCopyAndPaste()
+        {
+            Write("A/RUN1.LSM");
+            Directory.CreateDirectory(Path.Combine(_dir, "B"));
+            MenuStrip host = new MenuStrip();
+            _window.Controls.Add(host);
+            MergeMenus.MergeMenuStrips(_module.MenuStrip, host);
+            MethodInfo processCmdKey = typeof(Form).GetMethod("ProcessCmdKey", Private);
+            Func<Keys, bool> press = key => (bool)processCmdKey.Invoke(_window, new object[] { Message.Create(_window.Handle, 0x100, (IntPtr)key, IntPtr.Zero), Keys.Control | Keys.Shift | key });
+
+            Browse("A");
+            Select("RUN1.LSM");
+            Assert.True(press(Keys.C));
+            Browse("B");
+            Assert.True(press(Keys.V));
+
+            Assert.Equal(new[] { "RUN1.LSM" }, Listed(DataList));
+        }
+
+        [Fact]
+        public void TheFolderBrowsedWhenTheWindowClosesIsSavedForTheNextStart()
+        {
+            Directory.CreateDirectory(Path.Combine(_dir, "A"));
+            Browse("A");
+
+            _window.Close();
+
+            Assert.Equal(Path.Combine(_dir, "A"), DMSettings.Default.LastFolderBrowsed.TrimEnd('/'));
+        }
+
+        [Fact]
         public void CutFilesAreMovedByThePaste()
         {
             Write("A/RUN1.LSM");
@@ -275,7 +306,7 @@ namespace TALTANOR.Tests
 
             Answering(() => Click("pasteToolStripMenuItem1"));
 
-            Assert.StartsWith(CommonStrings.Text_CannotMoveFileMsg, Assert.Single(_messages));
+            Assert.Equal(CommonStrings.Text_CannotMoveFileMsg + ": RUN1.LSM", Assert.Single(_messages));
             Assert.True(File.Exists(Path.Combine(_dir, "RUN1.LSM")));
         }
 

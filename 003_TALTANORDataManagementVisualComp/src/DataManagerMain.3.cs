@@ -571,10 +571,11 @@ namespace TALTANOR.DataManagement.VisualComponents
             }
 
             // If ctrl is pressed, set the drag effect to copy.
-            if ((e.KeyState & 8) == 8 && (e.AllowedEffect & DragDropEffects.Copy) == DragDropEffects.Copy)
+            // Mono's X11 drag and drop gives no key state, so the modifier keys are read too.
+            if (((e.KeyState & 8) == 8 || (ModifierKeys & Keys.Control) == Keys.Control) && (e.AllowedEffect & DragDropEffects.Copy) == DragDropEffects.Copy)
                 e.Effect = DragDropEffects.Copy;
             else
-                if ((e.KeyState & 4) == 4 && (e.AllowedEffect & DragDropEffects.Move) == DragDropEffects.Move)
+                if (((e.KeyState & 4) == 4 || (ModifierKeys & Keys.Shift) == Keys.Shift) && (e.AllowedEffect & DragDropEffects.Move) == DragDropEffects.Move)
                 e.Effect = DragDropEffects.Move;
             else
             {

@@ -66,15 +66,15 @@ namespace TALTANOR.DataManagement.VisualComponents
 				return;
 			}
 
-			//CTRL Key - Copy
-			if (((e.KeyState & 8) == 8) && ((e.AllowedEffect & DragDropEffects.Copy) == DragDropEffects.Copy))
+			//CTRL Key - Copy (Mono's X11 drag and drop gives no key state, so the modifier keys are read too)
+			if (((e.KeyState & 8) == 8 || (ModifierKeys & Keys.Control) == Keys.Control) && ((e.AllowedEffect & DragDropEffects.Copy) == DragDropEffects.Copy))
 			{
 				e.Effect = DragDropEffects.Copy;
 				return;
 			}
 
 			//SHIFT Key - Move
-			if (((e.KeyState & 4) == 4) && ((e.AllowedEffect & DragDropEffects.Move) == DragDropEffects.Move))
+			if (((e.KeyState & 4) == 4 || (ModifierKeys & Keys.Shift) == Keys.Shift) && ((e.AllowedEffect & DragDropEffects.Move) == DragDropEffects.Move))
 			{
 				e.Effect = DragDropEffects.Move;
 				return;
@@ -762,7 +762,7 @@ namespace TALTANOR.DataManagement.VisualComponents
 						{
 							// This is a cut operation and the file is already in the destination folder
 							DialogResult result;
-							result = MessageBox.Show(CommonStrings.Text_CannotMoveFileMsg + ": " + file, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+							result = MessageBox.Show(CommonStrings.Text_CannotMoveFileMsg + ": " + file.FullFileName, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 							return false;
 						}
 					}
@@ -1009,8 +1009,9 @@ namespace TALTANOR.DataManagement.VisualComponents
 		protected override void Dispose(bool disposing)
 		{
 			// Settings are saved before components are disposed, while the controls still hold
-			// their values.
-			SaveUserConfigSettings();
+			// their values; once the handle is gone, OnHandleDestroyed has saved them.
+			if (IsHandleCreated)
+				SaveUserConfigSettings();
 
 			if (disposing && (components != null))
 			{

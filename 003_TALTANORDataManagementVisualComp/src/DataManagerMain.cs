@@ -152,6 +152,9 @@ namespace TALTANOR.DataManagement.VisualComponents
 		public DataManagerMain()
 		{
 			InitializeComponent();
+			// The hidden menu strip belongs to this control, so Mono finds the form of the items
+			// the host merges from it and matches their shortcut keys; on Windows it stays empty.
+			Controls.Add(menuStrip1);
 
 			// Created after InitializeComponent and never set to null here, so code using the list
 			// needs no null check.
@@ -267,6 +270,16 @@ namespace TALTANOR.DataManagement.VisualComponents
 			m_toolStripBtn_EditFile.Text = Properties.Resources.Text_App_ToolstripEdit;
 			m_toolStripBtn_DeleteFile.Text = Properties.Resources.Text_App_ToolstripDelete;
 			m_toolStripBtn_SaveFile.Text = Properties.Resources.Text_App_ToolstripSave;
+		}
+
+		/// <summary>
+		/// The settings are saved here, while the folder tree still holds its selection: under Mono
+		/// a tree whose handle is gone answers the node selected before its handle was made.
+		/// </summary>
+		protected override void OnHandleDestroyed(EventArgs e)
+		{
+			SaveUserConfigSettings();
+			base.OnHandleDestroyed(e);
 		}
 
 		// User app settings
