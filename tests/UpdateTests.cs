@@ -208,6 +208,17 @@ namespace TALTANOR.Tests
         }
 
         [Fact]
+        public void MaintenanceCommandsAfterABlankLineAreStillRun()
+        {
+            File.WriteAllText(Path.Combine(_dir, "maintenance.txt"), "REM make the folders\nMD " + Path.Combine(_dir, "one") + "\n\nMD " + Path.Combine(_dir, "two") + "\n");
+
+            new Maintenance(_dir).ProcessMaintenance(Maintenance.EFileType.MaintenanceFile, _dir);
+
+            Assert.True(Directory.Exists(Path.Combine(_dir, "one")));
+            Assert.True(Directory.Exists(Path.Combine(_dir, "two")));
+        }
+
+        [Fact]
         public void AFileThatIsNotABundleStopsTheUnpacking()
         {
             string bundle = Path.Combine(_dir, "bundle.zip");

@@ -40,9 +40,13 @@ namespace TALTANOR.Update
             while (true)
             {
                 string line = reader.ReadLine();
-                if (line == null || line.Length < 5)
+                if (line == null)
                 {
                     break;
+                }
+                if (line.Length < 5)
+                {
+                    continue;
                 }
                 if (line[0] == '\'')
                 {
