@@ -83,10 +83,11 @@ namespace TALTANOR.DataManagement.VisualComponents
                     this.CopyToFolder(deviceDataFolder, selectedFiles, false);
                 }
             }
-            catch
+            catch (Exception ex)
             {
-                // Any error during the copy is discarded. The finally block still ends the
+                // Any error during the copy is reported to the user. The finally block still ends the
                 // transaction, refreshes the lists and restores the cursor.
+                MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             finally
@@ -177,12 +178,13 @@ namespace TALTANOR.DataManagement.VisualComponents
             string deviceName = attachedDevice.Name;
             if (deviceName.Contains("<") && deviceName.Contains(">"))
             {
-                // Remove takes a start index and a count. The count is the index of '>' plus two,
-                // measured from the start of the string, so the bracketed tag and the one
-                // character after it are removed cleanly only when '<' is at index 0. For example,
+                // Remove takes a start index and a count. The count runs from '<' to one character
+                // past '>', limited to the end of the string, so the bracketed tag and the one
+                // character after it are removed wherever the tag sits. For example,
                 // "<A> Box" has '<' at 0 and '>' at 2, so four characters are removed and "Box" is
                 // left.
-                deviceName = deviceName.Remove(deviceName.IndexOf('<'), deviceName.IndexOf('>') + 2);
+                int tagStart = deviceName.IndexOf('<');
+                deviceName = deviceName.Remove(tagStart, Math.Min(deviceName.IndexOf('>') - tagStart + 2, deviceName.Length - tagStart));
             }
 
             // throw away USB information (Fix #9926)
@@ -261,7 +263,7 @@ namespace TALTANOR.DataManagement.VisualComponents
                 try
                 {
                     this.Cursor = Cursors.WaitCursor;
-                    System.Diagnostics.Process.Start("IExplore.exe", file.FullPathName);
+                    System.Diagnostics.Process.Start("IExplore.exe", "\"" + file.FullPathName + "\"");
                 }
                 catch (Exception) // catch any exception occurs during running the process
                 {
