@@ -34,7 +34,7 @@ namespace TALTANOR.DataManagement.VisualComponents
                 IDevice device = ucDirectoryTree.SelectedDevice;
                 string caption = "";
 
-                List<DortatroFile> arrFilesToBeDeleted = new List<DortatroFile>(ActiveFilesList.SelectedFiles);
+                List<DortatroFile> arrFilesToBeDeleted = new List<DortatroFile>();
 
                 // Dortatro devices show their own name as the dialog caption, and other locations
                 // show the application name.
@@ -579,6 +579,12 @@ namespace TALTANOR.DataManagement.VisualComponents
                 e.Effect = DragDropEffects.Move;
             else
             {
+                if (files == null)
+                {
+                    e.Effect = DragDropEffects.None;
+                    return;
+                }
+
                 // Get the path strings.
                 string targetFolderRoot = Path.GetPathRoot(folderInfo.FullName);
                 string fullPathRoot = Path.GetPathRoot(files[0].FullPathName);
