@@ -262,7 +262,11 @@ namespace TALTANOR.DataManagement.VisualComponents
 				}
 				else
 				{
-					SetAdditionalInfoToFile(file, this.m_additionalNotes_textBox.Text);
+					if (SetAdditionalInfoToFile(file, this.m_additionalNotes_textBox.Text) == false)
+					{
+						MessageBox.Show(CommonStrings.Text_ErrorOccurred, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+						return false;
+					}
 				}
 			}
 			else
@@ -903,7 +907,7 @@ namespace TALTANOR.DataManagement.VisualComponents
 				// does not trigger it.
 				ucDefaultFolderUserCtrl.FolderSelected	+= ucDefaultFolderUserCtrl_FolderSelected;
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
 				//Check for and inform if user is running system as a non-admin account
 				System.Threading.Thread.GetDomain().SetPrincipalPolicy(System.Security.Principal.PrincipalPolicy.WindowsPrincipal);
@@ -913,6 +917,10 @@ namespace TALTANOR.DataManagement.VisualComponents
 				if (winIDPrincipal.IsInRole(WindowsBuiltInRole.Administrator) == false)
 				{
 					MessageBox.Show(Resources.Text_App_AdminPrivWarning, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				}
+				else
+				{
+					MessageBox.Show(ex.Message + " in DataManagement:Initialize", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 			}
 		}
