@@ -341,7 +341,9 @@ namespace TALTANOR.DataManagement.VisualComponents
                 // Node text is the display path, with the root shown as device.Name. Swapping that
                 // name for the drive letter gives a file path: for Name "Local Disk" and
                 // DriveLetter "C:", "Local Disk\Data" becomes "C:\Data\".
-                string path = node.FullPath.Replace(device.Name, device.DriveLetter);
+                string path = node.FullPath;
+                if (path.StartsWith(device.Name, StringComparison.Ordinal))
+                    path = device.DriveLetter + path.Substring(device.Name.Length);
                 // On Windows a bare "C:" means the current folder on drive C, so the separator is
                 // appended to make it the drive root.
                 if (!path.EndsWith(Path.DirectorySeparatorChar.ToString()))
@@ -388,9 +390,9 @@ namespace TALTANOR.DataManagement.VisualComponents
             try
             {
                 ucTreeView.BeginUpdate();
-                // "C:\Data\Logs" splits into "C:", "Data", "Logs". Index 0 is the drive, already
-                // matched by the root lookup, so the walk starts at 1.
-                string[] parts = path.FullName.Split(Path.DirectorySeparatorChar);
+                // "C:\Data\Logs\", its trailing separator trimmed, splits into "C:", "Data", "Logs".
+                // Index 0 is the drive, already matched by the root lookup, so the walk starts at 1.
+                string[] parts = path.FullName.TrimEnd(Path.DirectorySeparatorChar).Split(Path.DirectorySeparatorChar);
                 TreeNode curNode = null;
                 TreeNode[] foundList;
                 string drive = path.Root.ToString();
