@@ -362,7 +362,7 @@ namespace TALTANOR.DataManagement.VisualComponents
 
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
         {
-            return ucFilesListView.Items.GetEnumerator();
+            return GetEnumerator();
         }
 
         public void BeginUpdate()
