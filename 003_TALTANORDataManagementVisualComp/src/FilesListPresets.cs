@@ -89,8 +89,8 @@ namespace TALTANOR.DataManagement.VisualComponents
                 ucFilesListView.EndUpdate();
                 System.Windows.Forms.Cursor.Current = Cursors.Default;
 
-                Settings.Default.PresetFilesSortOrder = ucFilesListView.Order;
-                Settings.Default.PresetFilesColumnToSort = ucFilesListView.SortColumn;
+                Settings.Default.PresetFilesSortOrder = m_listViewColumnSorter.Order;
+                Settings.Default.PresetFilesColumnToSort = m_listViewColumnSorter.SortColumn;
                 Settings.Default.Save();
             }
         }
