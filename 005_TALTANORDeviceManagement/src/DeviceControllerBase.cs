@@ -166,16 +166,29 @@ namespace TALTANOR.DeviceManagement
 
                 foreach (DriveInfo info in deviceDrives)
                 {
-                    this.AddDevice(info);
+                    this.TryAddDevice(info);
                 }
 
                 foreach (DriveInfo info in diskDrives)
                 {
-                    this.AddDevice(info);
+                    this.TryAddDevice(info);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Logger.WriteLine("DeviceControllerBase.FindAttachedDevices() " + ex.Message);
+            }
+        }
+
+        private void TryAddDevice(DriveInfo info)
+        {
+            try
+            {
+                this.AddDevice(info);
+            }
+            catch (Exception ex)
+            {
+                Logger.WriteLine("DeviceControllerBase.FindAttachedDevices() " + info.Name + " " + ex.Message);
             }
         }
 
