@@ -160,7 +160,7 @@ namespace TALTANOR.Viewer.XMLCodesViewer.Helpers
             // The results are built only once per instance. Every code goes into the single
             // SystemAnalysis at index 0, which is created on the first item. With no codes, the
             // list stays empty.
-            if (_codeScanResults == null)
+            if (_codeScanResults == null && _codesItems != null)
             {
                 _codeScanResults = new CodeScanResults();
                 _codeScanResults.SystemAnalyses = new List<SystemAnalysis>();
