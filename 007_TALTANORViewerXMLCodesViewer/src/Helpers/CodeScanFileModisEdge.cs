@@ -659,8 +659,8 @@ namespace TALTANOR.Viewer.XMLCodesViewer.Helpers
                 int columns = 4;
 
                 GridLength c1 = CommonUtilities.ColumnWidthConverter(10);
-                // This needs at least one code in the single system.
-                GridLength c2 = CalculateCodeColumnLength(_codeScanResults.SystemAnalyses[0].CodeScans);
+                // With no codes in the single system, the code column is sized automatically.
+                GridLength c2 = _codeScanResults.SystemAnalyses[0].CodeScans.Count > 0 ? CalculateCodeColumnLength(_codeScanResults.SystemAnalyses[0].CodeScans) : GridLength.Auto;
                 GridLength c3 = CommonUtilities.ColumnWidthConverter(20);
                 GridLength c4 = GridLength.Auto;
 
