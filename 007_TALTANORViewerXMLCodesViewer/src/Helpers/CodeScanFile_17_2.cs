@@ -687,11 +687,18 @@ namespace TALTANOR.Viewer.XMLCodesViewer.Helpers
                         _testsCompleteName = uniqueMonitors[0];
                     }
                 }
-                // A second distinct value always becomes the not-complete name. Items whose value
+                // A second distinct value becomes the name of the other group. Items whose value
                 // matches neither name appear in neither table.
                 if (uniqueMonitors.Count > 1)
                 {
-                    _testsNotCompleteName = uniqueMonitors[1];
+                    if (uniqueMonitors[0].ToLower().Equals("not complete"))
+                    {
+                        _testsCompleteName = uniqueMonitors[1];
+                    }
+                    else
+                    {
+                        _testsNotCompleteName = uniqueMonitors[1];
+                    }
                 }
 
                 // String.Equals is ordinal and case-sensitive here, so only values spelled exactly
