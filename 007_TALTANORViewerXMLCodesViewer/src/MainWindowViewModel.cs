@@ -228,7 +228,8 @@ namespace TALTANOR.Viewer.XMLCodesViewer
                     if (_vdocData.VDocSection != null)
                     {
                         _platformName = _vdocData.PlatformName;
-                        Version.TryParse(_vdocData.SoftwareBundleNumber, out _softwareBundleNumber);
+                        if (!Version.TryParse(_vdocData.SoftwareBundleNumber, out _softwareBundleNumber))
+                            _softwareBundleNumber = new Version();
                         if (!string.IsNullOrEmpty(_vdocData.VehicleSystemReport))
                         {
                             // Left null when the file has no value, which the layout checks treat
@@ -236,8 +237,8 @@ namespace TALTANOR.Viewer.XMLCodesViewer
                             _vehicleSystemReport = _vdocData.VehicleSystemReport;
                         }
                         _market =
-                            Regex.Matches(_vdocData.SoftwareBuildNumber,
-                                          @"\d+.\d+.\d+.\d+ ([A-Za-z][A-Za-z])")[0].Groups[1].ToString().
+                            Regex.Match(_vdocData.SoftwareBuildNumber,
+                                          @"\d+.\d+.\d+.\d+ ([A-Za-z][A-Za-z])").Groups[1].ToString().
                                 ToUpper().Trim();
                     }
                     else
