@@ -35,11 +35,13 @@ namespace TALTANOR.Host
             if (clientToolStripItem.GetType().Equals(typeof(ToolStripMenuItem)))
             {
                 ConfigureClientMenuItemForMerge((ToolStripMenuItem)clientToolStripItem);
+                ToolStripMenuItem matchedShellParent = currentMenuItem;
 
                 foreach (ToolStripItem childItem in ((ToolStripMenuItem)clientToolStripItem).DropDownItems)
                 {
                     if (childItem.GetType().Equals(typeof(ToolStripMenuItem)))
                     {
+                        currentMenuItem = matchedShellParent;
                         ConfigureClientMenuChildrenForMerge(childItem);
                     }
                 }
