@@ -24,7 +24,7 @@ namespace TALTANOR.Common
 
         private void ReadFile(string fileName)
         {
-            using (FileStream fs = new FileStream(fileName, FileMode.Open))
+            using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read))
             {
                 _fileData = new byte[fs.Length];
                 fs.Read(_fileData, 0, _fileData.Length);
