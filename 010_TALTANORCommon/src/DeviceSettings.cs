@@ -153,7 +153,7 @@ namespace TALTANOR.Common
 
         public static bool IsDortaTroDevice(DriveInfo driveInfo)
         {
-            return IsDortaTroDevice(driveInfo.Name);
+            return driveInfo.IsReady && IsDortaTroDevice(driveInfo.VolumeLabel);
         }
 
         public static bool IsDortaTroDevice(string volumeName)
