@@ -384,9 +384,9 @@ namespace TALTANOR.Common
                         return files;
                     }
 
-                    // Path.Combine on a bare drive such as "C:" gives a drive-relative path, so
-                    // the rebuild relies on the current directory of that drive.
-                    string dir = directories[0];
+                    // A bare drive such as "C:" gets a separator so the rebuild starts at the
+                    // drive root.
+                    string dir = directories[0].EndsWith(":") ? directories[0] + Path.DirectorySeparatorChar : directories[0];
 
                     for (int i = 1; i < directories.Length; i++)
                     {
@@ -513,10 +513,15 @@ namespace TALTANOR.Common
 
         /// <summary>
         /// Merges into an existing destination and overwrites files of the same name. Errors are
-        /// thrown to the caller. Copying into a folder inside the source would recurse again each
-        /// time a level is added.
+        /// thrown to the caller. When the destination lies inside the source, the destination
+        /// folder itself is skipped.
         /// </summary>
         public static void CopyDirectory(string fromPath, string toPath)
+        {
+            CopyDirectory(fromPath, toPath, Path.GetFullPath(toPath).TrimEnd(Path.DirectorySeparatorChar));
+        }
+
+        private static void CopyDirectory(string fromPath, string toPath, string rootDestination)
         {
             // Create the destination directory if it doesn't already exist. 
             if (!Directory.Exists(toPath))
@@ -529,6 +534,10 @@ namespace TALTANOR.Common
             // It doesn’t return the contents of any of the subdirectories. 
             foreach (string filePath in Directory.GetFileSystemEntries(fromPath))
             {
+                if (String.Compare(Path.GetFullPath(filePath), rootDestination, true) == 0)
+                {
+                    continue;
+                }
                 if (Directory.Exists(filePath))
                 {
                     // Return the last portion of the specified path - the directory name.
@@ -536,7 +545,7 @@ namespace TALTANOR.Common
                     // Combine the destination path with the subdirectory name.
                     string destinationDirectoryPath = Path.Combine(toPath, pathLastPart);
                     // Recursively call this method, specifying the path of the subdirectory as the source and the destinationDirectoryPath as the new destination directory.
-                    CopyDirectory(filePath, destinationDirectoryPath);
+                    CopyDirectory(filePath, destinationDirectoryPath, rootDestination);
                 }
                 else
                 {
