@@ -108,7 +108,7 @@ namespace TALTANOR.Common
                 _handle = Marshal.AllocHGlobal(_count * iSize);
 
                 //Place all recipients in memory
-                int ptr = (int)_handle;
+                long ptr = (long)_handle;
                 foreach (Recipient r in outer)
                 {
                     // false because freshly allocated memory holds no earlier structure whose
@@ -140,7 +140,7 @@ namespace TALTANOR.Common
                     Type recipientType = typeof(MAPIHelperInterop.MapiRecipDesc);
                     int iSize = Marshal.SizeOf(recipientType);
 
-                    int ptr = (int)_handle;
+                    long ptr = (long)_handle;
                     for (int i = 0; i < _count; i++)
                     {
                         // Frees the strings marshalled into each element before the block itself
