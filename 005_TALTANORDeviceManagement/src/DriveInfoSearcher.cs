@@ -14,7 +14,7 @@ namespace TALTANOR.DeviceManagement
         {
             bool result = false;
             // Licensed drives are never counted as plain disks.
-            if (DeviceSettings.IsDortaTroDevice(driveInfo.Name))
+            if (DeviceSettings.IsDortaTroDevice(driveInfo))
             {
                 return false;
             }
