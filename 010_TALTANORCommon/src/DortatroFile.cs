@@ -177,26 +177,27 @@ namespace TALTANOR.Common
 		/// </summary>
 		public bool SetAdditionalInfo(string additionalInfo)
 		{
+			bool result = true;
 			if (ContainsExtension(this.FileExtension, FILE_EXTENSIONS_LSPI_PRESET))
 			{
-				this.SetMODISAdditionalInfo(additionalInfo,false);
+				result = this.SetMODISAdditionalInfo(additionalInfo,false);
 			}
 
 			if (ContainsExtension(this.FileExtension, FILE_EXTENSIONS_LSPI) || ContainsExtension(this.FileExtension, FILE_EXTENSIONS_SCANNER_MODIS))
 			{
-				this.SetMODISAdditionalInfo(additionalInfo, true);
+				result = this.SetMODISAdditionalInfo(additionalInfo, true);
 			}
 			if (ContainsExtension(this.FileExtension, FILE_EXTENSIONS_SCOPE) || ContainsExtension(this.FileExtension, FILE_EXTENSIONS_SCOPE_PRESET))
 			{
-				this.SetScopeAdditionalInfo(additionalInfo);
+				result = this.SetScopeAdditionalInfo(additionalInfo);
 			}
 
 			if (ContainsExtension(this.FileExtension, FILE_EXTENSIONS_PIDS))
 			{
-				this.SetPIDSAdditionalInfo(additionalInfo);
+				result = this.SetPIDSAdditionalInfo(additionalInfo);
 			}
 
-			return true;
+			return result;
 		}
 #endregion
 		#region Additional Info Specific
