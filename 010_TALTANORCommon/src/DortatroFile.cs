@@ -356,7 +356,7 @@ namespace TALTANOR.Common
 			{
 				headerInfo = new BitmapHeaderInfo(this.FileInfo.FullName);
 				int startbyte = headerInfo.ImageOffset + headerInfo.ImageSize;
-				using (System.IO.FileStream fs = new System.IO.FileStream(this.FileInfo.FullName, System.IO.FileMode.Open))
+				using (System.IO.FileStream fs = new System.IO.FileStream(this.FileInfo.FullName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
 				{
 					// The BMP note is a trailer of exactly 241 bytes after the pixel data. For
 					// example, ImageOffset 54 and ImageSize 1000 require a file length of 1295.
