@@ -187,7 +187,7 @@ namespace TALTANOR.DataManagement.VisualComponents
                 deviceName = deviceName.Remove(tagStart, Math.Min(deviceName.IndexOf('>') - tagStart + 2, deviceName.Length - tagStart));
             }
 
-            // throw away USB information (Fix #9926)
+            // throw away USB information
             if (deviceName.Contains("(TM)"))
             {
                 // The search for "(TM)" starts at index 4, and everything from the match onward is
