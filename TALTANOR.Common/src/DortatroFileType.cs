@@ -17,16 +17,9 @@ namespace TALTANOR.Common
         Pids,
         PDF,
 
-        Engineering = Labscope,
-        RichTextFile = LSPIScope,
         Preset_Online = LabscopePreset,
         Preset_Simulator = LSPIPreset,
-        PdfFile = Image,
-        VideoMovie = Scanner,
-        Physics = Pids,
         DortatroCodesFile = Codes,
-        SpecialHeader = Codes,
-        Pdf = PDF,
-        StickFigureMovie = PDF
+        Pdf = PDF
     }
 }

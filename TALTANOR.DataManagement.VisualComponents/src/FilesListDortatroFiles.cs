@@ -149,38 +149,38 @@ namespace TALTANOR.DataManagement.VisualComponents
             // Full path, stored as a ninth sub-item with no column of its own.
             newItem.SubItems.Add(new ListViewItem.ListViewSubItem(newItem, file.FullPathName));
 
-            // Chooses the icon by position in m_FileImages. VideoMovie and Physics share one
-            // image, as do Engineering and RichTextFile. Other types leave ImageIndex at its
+            // Chooses the icon by position in m_FileImages. Scanner and Pids share one
+            // image, as do Labscope and LSPIScope. Other types leave ImageIndex at its
             // default, so no icon is drawn.
             switch (file.Type)
             {
-                case DortatroFileType.StickFigureMovie:
+                case DortatroFileType.PDF:
                     {
                         newItem.ImageIndex = 4;
 
                         break;
                     }
-                case DortatroFileType.SpecialHeader:
+                case DortatroFileType.Codes:
                     {
                         newItem.ImageIndex = 3;
 
                         break;
                     }
-                case DortatroFileType.PdfFile:
+                case DortatroFileType.Image:
                     {
                         newItem.ImageIndex = 2;
 
                         break;
                     }
-                case DortatroFileType.VideoMovie:
-                case DortatroFileType.Physics:
+                case DortatroFileType.Scanner:
+                case DortatroFileType.Pids:
                     {
                         newItem.ImageIndex = 1;
 
                         break;
                     }
-                case DortatroFileType.Engineering:
-                case DortatroFileType.RichTextFile:
+                case DortatroFileType.Labscope:
+                case DortatroFileType.LSPIScope:
                     {
                         newItem.ImageIndex = 0;
 
