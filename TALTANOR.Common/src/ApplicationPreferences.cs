@@ -180,7 +180,6 @@ namespace TALTANOR.Common
             set;
         } = string.Empty;
 
-        //SSCAS-573
         public string MID
         {
             get;

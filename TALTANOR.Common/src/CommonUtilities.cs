@@ -12,10 +12,8 @@ namespace TALTANOR.Common
         static string SSCAUTOSTART = "ShopStreamConnectAutoStart";
         static string SCANBAYDLL = @"C:\DSS\ScanBayDSS.dll";
 
-        //SSCAS-PD3 (SOD File OUS File)
         static string OUSAPP = "OnlineUpdateService";
 
-        //SSCAS-PD3 (SOD File OUS File)
         public static bool OUSInstalled
         {
             get
@@ -32,7 +30,6 @@ namespace TALTANOR.Common
             }
         }
 
-        //SSCAS-PD3 (SOD File OUS File)
         public static bool OUSRunning
         {
             get

@@ -256,7 +256,7 @@ namespace TALTANOR.DeviceManagement
                     Thread.Sleep(1500);
                     try
                     {
-                        // EN-6052: cache the drive list before checking device type and upon return reset the drive list cache
+                        // Cache the drive list before checking device type and upon return reset the drive list cache
                         List<DriveInfo> newDriveList = GetDriveList(false);
                         if ( /* Note: We are bypassing checking for null referance exception when casting in KnownDriveType(), so only pass when no exception is thrown. */KnownDriveType(driveObject))
                         {                        
@@ -273,7 +273,7 @@ namespace TALTANOR.DeviceManagement
                         // later comparisons stay current.
                         this._driveList = newDriveList;   // BE MINDFUL OF THREADING
                     }
-                    // EN-6086 If Win32 error code 15 is encountered when invoking GetDriveList(), eat the exception
+                    // If Win32 error code 15 is encountered when invoking GetDriveList(), eat the exception
                     catch (Exception ex)
                     {
                         Logger.WriteLine(@"DeviceControllerBase.OnDiskEvent() Creation " + ex.Message);
@@ -284,7 +284,7 @@ namespace TALTANOR.DeviceManagement
                     Thread.Sleep(1500);
                     try
                     {
-                        // EN-6052: cache the drive list before removing devices and upon return reset the drive list cache
+                        // Cache the drive list before removing devices and upon return reset the drive list cache
                         List<DriveInfo> newDriveList = GetDriveList(false);
                         if (KnownDriveType(driveObject))
                         {
@@ -298,7 +298,7 @@ namespace TALTANOR.DeviceManagement
                         }
                         this._driveList = newDriveList; // BE MINDFUL OF THREADING
                     }
-                    // EN-6086 If Win32 error code 15 is encountered when invoking GetDriveList(), eat the exception
+                    // If Win32 error code 15 is encountered when invoking GetDriveList(), eat the exception
                     catch (Exception ex)
                     {
                         Logger.WriteLine("DeviceControllerBase.OnDiskEvent() Deletion " + ex.Message);
