@@ -964,7 +964,7 @@ namespace TALTANOR.Common
 
 		private ScopeHeaderInfo ReadScopeHeader()
 		{
-			ScopeHeaderInfo soph = new ScopeHeaderInfo();
+			ScopeHeaderInfo headerInfo = new ScopeHeaderInfo();
 			System.IO.FileStream fs = null;
 			try
 			{
@@ -980,7 +980,7 @@ namespace TALTANOR.Common
 				// IndexOf returns -1, Substring throws, and the catch returns a default
 				// ScopeHeaderInfo.
 				string scopeHeader = strBuffer.Substring(0, strBuffer.IndexOf("@@"));
-				soph.DeSerialize(scopeHeader);
+				headerInfo.DeSerialize(scopeHeader);
 			}
 			catch
 			{
@@ -995,7 +995,7 @@ namespace TALTANOR.Common
 				}
 			}
 
-			return soph;
+			return headerInfo;
 		}
 		
 		private bool WriteScopeHeader(ScopeHeaderInfo scopeHeaderInfo)

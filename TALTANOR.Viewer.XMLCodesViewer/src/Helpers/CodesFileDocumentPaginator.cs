@@ -54,8 +54,8 @@ namespace TALTANOR.Viewer.XMLCodesViewer.Helpers
             DrawingVisual dv = new DrawingVisual();
             using (DrawingContext ctx = dv.RenderOpen())
             {
-                FormattedText nph = null;
-                FormattedText pgeNump = new FormattedText(
+                FormattedText dateText = null;
+                FormattedText pageNumberText = new FormattedText(
                     $"{Properties.Resources.Text_Page}: {pageNumber + 1}",
                         CultureInfo.CurrentCulture,
                         FlowDirection.LeftToRight,
@@ -84,7 +84,7 @@ namespace TALTANOR.Viewer.XMLCodesViewer.Helpers
                 // A null or empty date leaves the right side of the header blank.
                 if (!string.IsNullOrEmpty(_dateText))
                 {
-                    nph = new FormattedText(
+                    dateText = new FormattedText(
                         $"{Properties.Resources.Text_Date}: {_dateText}",
                             CultureInfo.CurrentCulture,
                             FlowDirection.LeftToRight,
@@ -98,14 +98,14 @@ namespace TALTANOR.Viewer.XMLCodesViewer.Helpers
                     };
                 }
 
-                ctx.DrawText(pgeNump, new Point(_pagePaddingValue, _pagePaddingValue));
+                ctx.DrawText(pageNumberText, new Point(_pagePaddingValue, _pagePaddingValue));
                 // Centred on the full printer width: width 816 and text 200 give x = 308.
                 ctx.DrawText(vehText, new Point((_printerWidth - vehText.Width) / 2, _pagePaddingValue));
 
-                if (nph != null)
+                if (dateText != null)
                 {
                     // Right-aligned inside the padding: x = width - text width - padding.
-                    ctx.DrawText(nph, new Point(_printerWidth - nph.Width - _pagePaddingValue, _pagePaddingValue));
+                    ctx.DrawText(dateText, new Point(_printerWidth - dateText.Width - _pagePaddingValue, _pagePaddingValue));
                 }
             }
 

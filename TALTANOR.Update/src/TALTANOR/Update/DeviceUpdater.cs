@@ -466,28 +466,28 @@ namespace TALTANOR.Update
 
             // check permission to update with server
             Logger.WriteLine("DeviceUpdater: Check Device Upgrade Eligibility - Build Device Check Response");
-            TALTANOR.Update.TALTANORProxyWebService.DeviceCheckResponse ightPingResult = new TALTANORProxyWebService.DeviceCheckResponse();
+            TALTANOR.Update.TALTANORProxyWebService.DeviceCheckResponse devicePingResult = new TALTANORProxyWebService.DeviceCheckResponse();
             try
             {
                 Logger.WriteLine("DeviceUpdater: Check Device Upgrade Eligibility - Device Ping");
-                ightPingResult = _taltanorServiceContractWrapper.DevicePing(license.Market, this.Type);
+                devicePingResult = _taltanorServiceContractWrapper.DevicePing(license.Market, this.Type);
             }
             catch (Exception ex)
             {
                 Logger.WriteLine("DeviceUpdater: Check Device Upgrade Eligibility - Device Ping threw exception [" + ex.ToString() + "]");
-                ightPingResult.AllowUpdate = false;
+                devicePingResult.AllowUpdate = false;
 
             }
-            if (ightPingResult == null)
+            if (devicePingResult == null)
             {
                 Logger.WriteLine("DeviceUpdater: Check Device Upgrade Eligibility - ERROR: Null response from device ping.");
                 _upgradeCheckResult.Error = new InvalidOperationException(Update_Resources.Text_WS_Server_Error);
                 return _upgradeCheckResult;
             }
 
-            if (ightPingResult.AllowUpdate == false)
+            if (devicePingResult.AllowUpdate == false)
             {
-                if (string.IsNullOrEmpty(ightPingResult.Message))
+                if (string.IsNullOrEmpty(devicePingResult.Message))
                 {
                     if (license != null)
                     {
@@ -504,9 +504,9 @@ namespace TALTANOR.Update
                 }
                 else
                 {
-                    Logger.WriteLine("DeviceUpdater: Check Device Upgrade Eligibility - Update Not Allowed - Response = " + ightPingResult.Message);
-                    _upgradeCheckResult.ServerMessage = ightPingResult.Message;
-                    _upgradeCheckResult.Error = new InvalidOperationException(ightPingResult.Message);
+                    Logger.WriteLine("DeviceUpdater: Check Device Upgrade Eligibility - Update Not Allowed - Response = " + devicePingResult.Message);
+                    _upgradeCheckResult.ServerMessage = devicePingResult.Message;
+                    _upgradeCheckResult.Error = new InvalidOperationException(devicePingResult.Message);
                 }
 
                 return _upgradeCheckResult;

@@ -156,7 +156,7 @@ namespace TALTANOR.Update
         /// This function processes any check for updates for the Updater.
         /// If implemented for a concrete method then the class will do everything it needs to check the update availability.
         /// </summary>
-        public virtual void CheckForUpdates(bool ourChk, bool ousDRChk)
+        public virtual void CheckForUpdates(bool ousChk, bool ousDRChk)
         {
             Logger.WriteLine("*** UpdateService: CheckForUpdates - Virtual Enter");
             try
