@@ -435,8 +435,8 @@ namespace TALTANOR.Update.VisualComponents
         {
             if (this.InvokeRequired)
             {
-                UpdateManager.UpdateCompleteDel ubd = new UpdateManager.UpdateCompleteDel(this.UpdateComplete);
-                this.BeginInvoke(ubd, new object[] { success, message, updateex });
+                UpdateManager.UpdateCompleteDel updateComplete = new UpdateManager.UpdateCompleteDel(this.UpdateComplete);
+                this.BeginInvoke(updateComplete, new object[] { success, message, updateex });
                 return;
             }
 
@@ -1297,8 +1297,8 @@ namespace TALTANOR.Update.VisualComponents
             Logger.WriteLine("UpdateManager: SetUpdateDetails - Begin - Update Exists");
             // MB is 1024 * 1024, so a size of 5242880 bytes shows as "5.00". The {0,4:n2} format
             // gives two decimals, right-aligned in at least four characters.
-            float sizeMex = this._update.Size / (MB);
-            string strSize = string.Format("{0,4:n2}", sizeMex);
+            float sizeMB = this._update.Size / (MB);
+            string strSize = string.Format("{0,4:n2}", sizeMB);
             this.lblUpdateDetails.Text = Resources.Text_Version + ": " + this._update.Version.ToString();
             if (!string.IsNullOrEmpty(this._update.CountryCode))
             {
@@ -1686,8 +1686,8 @@ namespace TALTANOR.Update.VisualComponents
             // added and selected.
             if (this.InvokeRequired)
             {
-                UpdateManager.ApplyStatusTextDel asd = new ApplyStatusTextDel(this.ApplyStatusText);
-                this.Invoke(asd, new object[] { text });
+                UpdateManager.ApplyStatusTextDel applyStatusText = new ApplyStatusTextDel(this.ApplyStatusText);
+                this.Invoke(applyStatusText, new object[] { text });
                 return;
             }
 
@@ -1963,16 +1963,16 @@ namespace TALTANOR.Update.VisualComponents
 
             try
             {
-                string toggler = "PROD";
+                string environment = "PROD";
 
                 // If either configuration file is present, the sandbox bundle document is used
                 // instead of production.
                 if (File.Exists(CommonResources.SandboxConfigFileLocation) || File.Exists(CommonResources.RDConfigurationFileLocation))
                 {
-                    toggler = "SANDBOX";
+                    environment = "SANDBOX";
                 }
 
-                url = string.Format(CommonResources.OUSBundlePdfUrl, _updateEx.FullUpdate.CountryCode, toggler).Trim();
+                url = string.Format(CommonResources.OUSBundlePdfUrl, _updateEx.FullUpdate.CountryCode, environment).Trim();
                 // The link is opened explicitly in Internet Explorer. Any launch failure is only
                 // logged, and the wizard carries on.
                 System.Diagnostics.Process.Start("IExplore.exe", url);
