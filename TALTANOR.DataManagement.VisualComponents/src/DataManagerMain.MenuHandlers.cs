@@ -174,7 +174,7 @@ namespace TALTANOR.DataManagement.VisualComponents
         /// <returns>Returns Data Folder.</returns>
         private string GetPCDataFolder(IDevice attachedDevice)
         {
-            string slash = CommonResources.ApplicationDataFolder;
+            string dataFolder = CommonResources.ApplicationDataFolder;
             string deviceName = attachedDevice.Name;
             if (deviceName.Contains("<") && deviceName.Contains(">"))
             {
@@ -198,7 +198,7 @@ namespace TALTANOR.DataManagement.VisualComponents
             }
 
             Device[] deviceList = DeviceSettings.Settings.Devices;
-            string destDir = slash;
+            string destDir = dataFolder;
             // A "DiskDrive" device keeps its own data folder. Any other name is matched
             // case-insensitively against the configured devices. A name with no match falls back
             // to the application data folder itself.
@@ -212,7 +212,7 @@ namespace TALTANOR.DataManagement.VisualComponents
                 {
                     if (device.name.Equals(deviceName, StringComparison.InvariantCultureIgnoreCase))
                     {
-                        destDir = System.IO.Path.Combine(slash, ucDefaultFolderUserCtrl.GetDeviceFolderPath(deviceName));
+                        destDir = System.IO.Path.Combine(dataFolder, ucDefaultFolderUserCtrl.GetDeviceFolderPath(deviceName));
                         break;
                     }
                 }
@@ -788,15 +788,15 @@ namespace TALTANOR.DataManagement.VisualComponents
         private void changeDefaultFolderPathToolStripMenuItem_Click(object sender, EventArgs e)
         {
             string userSelectedFolderPath=string.Empty;
-            string defaultstrCDrive = CommonResources.ApplicationDataFolder;
+            string currentDataFolder = CommonResources.ApplicationDataFolder;
 
             FolderBrowserDialog dlg = new FolderBrowserDialog();
             dlg.Description = Properties.Resources.Text_App_TALTANORDataFolderDlgMsg;
             // When the current data folder no longer exists, the dialog opens at the path saved in
             // settings instead.
-            if (Directory.Exists(defaultstrCDrive))
+            if (Directory.Exists(currentDataFolder))
             {
-                dlg.SelectedPath = defaultstrCDrive;
+                dlg.SelectedPath = currentDataFolder;
             }
             else
             {
@@ -808,7 +808,7 @@ namespace TALTANOR.DataManagement.VisualComponents
                 userSelectedFolderPath = dlg.SelectedPath;
                 // This is an exact, case-sensitive string comparison, so the same folder picked
                 // with different casing counts as a change.
-                if (userSelectedFolderPath == defaultstrCDrive)//if user has selected same folder then dont change that
+                if (userSelectedFolderPath == currentDataFolder)//if user has selected same folder then dont change that
                 {
                     MessageBox.Show(Properties.Resources.Text_App_DefPathUnchangeMsg,
                         Application.ProductName, MessageBoxButtons.OK,
@@ -858,24 +858,24 @@ namespace TALTANOR.DataManagement.VisualComponents
             if (this.ActiveFilesList == null)
                 return;
             this.Cursor = Cursors.WaitCursor;
-            string type_File = "_________________________________" + Environment.NewLine + Environment.NewLine;
+            string footerSeparator = "_________________________________" + Environment.NewLine + Environment.NewLine;
             MAPIMailMessage email;
             // The market code chooses the footer text appended to the email body. Any unknown code
             // uses the footer from the resources.
             if (CommonResources.Market.Equals("EG"))
-            { email = new MAPIMailMessage(string.Empty, (Properties.Resources.Text_App_TALTANOREmailMsg3 + "\n\n\n\n\n" + type_File + "Get ShopStream Connect for free! Download now from http://eu-downloads.example/product/454022.")); }
+            { email = new MAPIMailMessage(string.Empty, (Properties.Resources.Text_App_TALTANOREmailMsg3 + "\n\n\n\n\n" + footerSeparator + "Get ShopStream Connect for free! Download now from http://eu-downloads.example/product/454022.")); }
             else if (CommonResources.Market.Equals("GB"))
             {
-                email = new MAPIMailMessage(string.Empty, (Properties.Resources.Text_App_TALTANOREmailMsg3 + "\n\n\n\n\n" + type_File + "Get ShopStream Connect for free! Download now from https://uk-downloads.example/ukssc."));
+                email = new MAPIMailMessage(string.Empty, (Properties.Resources.Text_App_TALTANOREmailMsg3 + "\n\n\n\n\n" + footerSeparator + "Get ShopStream Connect for free! Download now from https://uk-downloads.example/ukssc."));
                }
             else if (CommonResources.Market.Equals("AU"))
-               { email = new MAPIMailMessage(string.Empty, (Properties.Resources.Text_App_TALTANOREmailMsg3 + "\n\n\n\n\n" + type_File + "Get ShopStream Connect for free! Download now from http://au-downloads.example/diagnostics/downloads.")); }
+               { email = new MAPIMailMessage(string.Empty, (Properties.Resources.Text_App_TALTANOREmailMsg3 + "\n\n\n\n\n" + footerSeparator + "Get ShopStream Connect for free! Download now from http://au-downloads.example/diagnostics/downloads.")); }
             else if (CommonResources.Market.Equals("LE"))
-                { email = new MAPIMailMessage(string.Empty, (Properties.Resources.Text_App_TALTANOREmailMsg3 + "\n\n\n\n\n" + type_File + "Get ShopStream Connect for free! Download now from http://la-downloads.example/Downloads/SSConnect_EN.zip.")); }
+                { email = new MAPIMailMessage(string.Empty, (Properties.Resources.Text_App_TALTANOREmailMsg3 + "\n\n\n\n\n" + footerSeparator + "Get ShopStream Connect for free! Download now from http://la-downloads.example/Downloads/SSConnect_EN.zip.")); }
             else if (CommonResources.Market.Equals("LS"))
-            { email = new MAPIMailMessage(string.Empty, (Properties.Resources.Text_App_TALTANOREmailMsg3 + "\n\n\n\n\n" + type_File + "Get ShopStream Connect for free! Download now from http://la-downloads.example/Downloads/SSConnect_SP.zip.")); }
+            { email = new MAPIMailMessage(string.Empty, (Properties.Resources.Text_App_TALTANOREmailMsg3 + "\n\n\n\n\n" + footerSeparator + "Get ShopStream Connect for free! Download now from http://la-downloads.example/Downloads/SSConnect_SP.zip.")); }
             else
-            { email = new MAPIMailMessage(string.Empty, (Properties.Resources.Text_App_TALTANOREmailMsg3 + "\n\n\n\n\n" + type_File + Properties.Resources.Text_App_TALTANOREmailFooterMsg)); }
+            { email = new MAPIMailMessage(string.Empty, (Properties.Resources.Text_App_TALTANOREmailMsg3 + "\n\n\n\n\n" + footerSeparator + Properties.Resources.Text_App_TALTANOREmailFooterMsg)); }
                       
             
             try

@@ -858,9 +858,9 @@ namespace TALTANOR.DataManagement.VisualComponents
             EnableToolStrip();
 
             // Preset files cannot be opened, so Open is disabled while the presets list is active.
-            bool fileLoaded = ActiveFilesList != ucFilesListPresets;
-            loadFileToolStripMenuItem.Enabled = fileLoaded;
-            m_toolStripBtn_FileOpen.Enabled = fileLoaded;
+            bool canOpenFile = ActiveFilesList != ucFilesListPresets;
+            loadFileToolStripMenuItem.Enabled = canOpenFile;
+            m_toolStripBtn_FileOpen.Enabled = canOpenFile;
 
             // Get the selected dortatro file.
             DortatroFile fileInfo = ActiveFilesList.SelectedFiles[0];
@@ -1175,21 +1175,21 @@ namespace TALTANOR.DataManagement.VisualComponents
                 int fontSize = (int)ucSysInfo_UserCtrl.m_sysInfo_serialNum_textBox.Font.SizeInPoints;
                 byte[] serialNum = ((LicensedDevice)device).DeviceSerial;
 
-                string config_id = string.Empty;
+                string serialText = string.Empty;
                 try
                 {
                     // The serial bytes are read as an ASCII serial first. If that parse throws,
                     // the bytes are read as the long numeric form instead.
-                    config_id = SOD.Common.SystemBin.GetASCIISerialString(serialNum);
+                    serialText = SOD.Common.SystemBin.GetASCIISerialString(serialNum);
                 }
                 catch // assume its the 17 digit serial number
                 {
-                    config_id = SOD.Common.SystemBin.GetLongSerialString(serialNum);
+                    serialText = SOD.Common.SystemBin.GetLongSerialString(serialNum);
                 }
 
                 // This is a rough width from the point size times the character count. For
                 // example, 8 pt and a 17-character serial give 136 pixels.
-                int labelWidth = fontSize * config_id.Length;
+                int labelWidth = fontSize * serialText.Length;
 
                 // The boxes only ever grow, never shrink. All four are widened together so the
                 // column stays aligned.
@@ -1201,7 +1201,7 @@ namespace TALTANOR.DataManagement.VisualComponents
                     ucSysInfo_UserCtrl.m_sysInfo_SubStatus_textBox.Width = labelWidth;
                 }
 
-                ucSysInfo_UserCtrl.m_sysInfo_serialNum_textBox.Text = config_id;
+                ucSysInfo_UserCtrl.m_sysInfo_serialNum_textBox.Text = serialText;
                 ucSysInfo_UserCtrl.m_sysInfo_bundleNum_textBox.Text = device.BundleName;
                 ucSysInfo_UserCtrl.m_sysInfo_VersionNum_textBox.Text = device.Version.ToString();
                 ucSysInfo_UserCtrl.m_sysInfo_SubStatus_textBox.Text = device.SubscriptionStatus;
