@@ -15,7 +15,7 @@ namespace TALTANOR.Update
     public class Update : IUpdate, IComparable<IUpdate>
     {
         private int _osTypeField = 32; 
-        private string _nameField;
+        private string _typeField;
 
         private long _sizeField;
 
@@ -25,7 +25,7 @@ namespace TALTANOR.Update
 
         private string _countryCodeField;
 
-        private string _fileNameFiled;
+        private string _fileNameField;
 
         private string _pathField;
 
@@ -39,7 +39,7 @@ namespace TALTANOR.Update
 
         private PayloadType _payloadType;
 
-        private string _dir;
+        private string _fullPath;
 
         private Uri _uriTitan = new Uri(TALTANOR.Update.Properties.Settings.Default.DortatroUpdateServer);
         private Uri _uriGodaddy = new Uri(TALTANOR.Update.Properties.Settings.Default.SdupdatesServer);
@@ -51,11 +51,11 @@ namespace TALTANOR.Update
         {
             get
             {
-                return this._nameField;
+                return this._typeField;
             }
             set
             {
-                this._nameField = value;
+                this._typeField = value;
             }
         }
 
@@ -152,11 +152,11 @@ namespace TALTANOR.Update
         {
             get
             {
-                return this._fileNameFiled;
+                return this._fileNameField;
             }
             set
             {
-                this._fileNameFiled = value;
+                this._fileNameField = value;
             }
         }
 
@@ -208,7 +208,7 @@ namespace TALTANOR.Update
         public Version Version { get { return new Version(_versionInfo.Major, _versionInfo.Minor, _versionInfo.Build, _versionInfo.Revision);} set {VersionInfo vi = new VersionInfo(); vi.Major = value.Major; vi.Minor = value.Minor; vi.Build = value.Build; vi.Revision = value.Revision; _versionInfo = vi;} }
         /// <remarks/>
         [System.Xml.Serialization.XmlIgnore]
-        public string FullPath { get { return _dir; } set { _dir = value; } }
+        public string FullPath { get { return _fullPath; } set { _fullPath = value; } }
         [System.Xml.Serialization.XmlIgnore]
         public Uri Uri
         {
@@ -298,7 +298,7 @@ namespace TALTANOR.Update
 
         private int _minorField;
 
-        private int _buildFiled;
+        private int _buildField;
 
         private int _revisionField;
 
@@ -336,11 +336,11 @@ namespace TALTANOR.Update
         {
             get
             {
-                return this._buildFiled;
+                return this._buildField;
             }
             set
             {
-                this._buildFiled = value;
+                this._buildField = value;
             }
         }
 
@@ -360,7 +360,7 @@ namespace TALTANOR.Update
 
         public override string ToString()
         {
-            return String.Format("{0}.{1}.{2}.{3}", _majorField, _minorField, _buildFiled, _revisionField);
+            return String.Format("{0}.{1}.{2}.{3}", _majorField, _minorField, _buildField, _revisionField);
         }
     }
 
@@ -370,7 +370,7 @@ namespace TALTANOR.Update
     public class Target
     {
 
-        private string _targetFiled;
+        private string _targetField;
 
         /// <remarks/>
         [System.Xml.Serialization.XmlText]
@@ -378,11 +378,11 @@ namespace TALTANOR.Update
         {
             get
             {
-                return this._targetFiled;
+                return this._targetField;
             }
             set
             {
-                this._targetFiled = value;
+                this._targetField = value;
             }
         }
     }
