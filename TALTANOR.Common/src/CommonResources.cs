@@ -20,7 +20,7 @@ namespace TALTANOR.Common
         private const string _sandboxConfigurationFileLocation = @"c:\proxy-sandbox.cfg";
         private const string _rdConfigurationFileLocation = @"c:\proxy-rd.cfg";
 
-        private const string _updateMechanismVersionInfoURL_SettingsKey = "str_UpdateMechanism";
+        private const string _updateMechanismType_SettingsKey = "str_UpdateMechanism";
 
         private const string defaultUpdateMechanismType = "Customer";
         #endregion Constants
@@ -137,17 +137,17 @@ namespace TALTANOR.Common
             get
             {
                 // An empty setting defaults to "Customer" and saves it.
-                string type = GetSettingValue<string>(_updateMechanismVersionInfoURL_SettingsKey);
+                string type = GetSettingValue<string>(_updateMechanismType_SettingsKey);
                 if (string.IsNullOrEmpty(type))
                 {
                     type = defaultUpdateMechanismType;
-                    SetSettingValue(_updateMechanismVersionInfoURL_SettingsKey, type);
+                    SetSettingValue(_updateMechanismType_SettingsKey, type);
                 }
                 return type;
             }
             set
             {
-                SetSettingValue(_updateMechanismVersionInfoURL_SettingsKey, value);
+                SetSettingValue(_updateMechanismType_SettingsKey, value);
             }
         }
 

@@ -127,7 +127,7 @@ namespace TALTANOR.Common
             {
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
-                bool MoveFile = false;
+                bool shouldMove = false;
 
                 //validation check - user cannot move a file into itself
                 if (String.Compare(file.FullPathName, toPath, true) == 0)
@@ -143,7 +143,7 @@ namespace TALTANOR.Common
                 {
                     if (!File.Exists(toPath))
                     {
-                        MoveFile = true;
+                        shouldMove = true;
                     }
                     else
                     {
@@ -151,7 +151,7 @@ namespace TALTANOR.Common
                         {
                             if (_yesToAllSelected)
                             {
-                                MoveFile = true;
+                                shouldMove = true;
                             }
                             else
                             {
@@ -163,10 +163,10 @@ namespace TALTANOR.Common
                                 switch (result)
                                 {
                                     case MessageBoxResult.Yes:
-                                        MoveFile = true;
+                                        shouldMove = true;
                                         break;
                                     case MessageBoxResult.YesToAll:
-                                        MoveFile = true;
+                                        shouldMove = true;
                                         _yesToAllSelected = true;
                                         break;
                                     case MessageBoxResult.No:
@@ -185,7 +185,7 @@ namespace TALTANOR.Common
                         {
                             if (MessageBox.Show(CommonStrings.Text_FileAlreadyExists + Environment.NewLine + Environment.NewLine + toPath, Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                             {
-                                MoveFile = true;
+                                shouldMove = true;
                             }
                             else
                             {
@@ -195,7 +195,7 @@ namespace TALTANOR.Common
                         }
                     }
 
-                    if (MoveFile)
+                    if (shouldMove)
                     {
                         //overwrite existing file if already exists (since we are doing the checks already), else we get exception.
 

@@ -24,11 +24,11 @@ namespace TALTANOR.Common
                 // The timestamp is fixed as MM/dd/yyyy HH:mm:ss, independent of culture, for
                 // example "03/07/2024 14:05:09". DateTime.Now is read for each part, so a second
                 // rolling over mid-line can mix values.
-                string versionNumber = DateTime.Now.Month.ToString("d2") + "/" + DateTime.Now.Day.ToString("d2") + "/" + DateTime.Now.Year.ToString("d4") + " " + DateTime.Now.Hour.ToString("d2") + ":" + DateTime.Now.Minute.ToString("d2") + ":" + DateTime.Now.Second.ToString("d2");
+                string timestamp = DateTime.Now.Month.ToString("d2") + "/" + DateTime.Now.Day.ToString("d2") + "/" + DateTime.Now.Year.ToString("d4") + " " + DateTime.Now.Hour.ToString("d2") + ":" + DateTime.Now.Minute.ToString("d2") + ":" + DateTime.Now.Second.ToString("d2");
                 FileInfo myfile = new FileInfo(appDataFolder + @"\Logger.txt");
                 string messageToWrite = string.Empty;
                 // Each entry is one line in the form "timestamp|message".
-                messageToWrite = string.Format("{0}|{1}{2}", versionNumber, message, Environment.NewLine);
+                messageToWrite = string.Format("{0}|{1}{2}", timestamp, message, Environment.NewLine);
 
                 //if the log file doesn't exist yet
                 if (!myfile.Exists)

@@ -99,12 +99,11 @@ namespace TALTANOR.Common
                 // the new file as GB2312.
                 string regex = "encoding=\"([A-Za-z0-9-]+)\"";
                 MatchCollection collection = Regex.Matches(output, regex);
-                string market = string.Empty;
+                string encodingName = string.Empty;
                 try
                 {
-                    // Despite its name, market holds an encoding name here. An empty match list
-                    // throws ArgumentOutOfRangeException, which selects the fallback.
-                    market = collection[0].Groups[1].ToString().ToUpper().Trim();
+                    // An empty match list throws ArgumentOutOfRangeException, which selects the fallback.
+                    encodingName = collection[0].Groups[1].ToString().ToUpper().Trim();
                 }
                 catch (ArgumentOutOfRangeException)
                 {
@@ -112,7 +111,7 @@ namespace TALTANOR.Common
                     regex = "SoftwareBuildNumber=\"\\d+.\\d+.\\d+.\\d+ ([A-Za-z][A-Za-z])\"";
                     // If the build number also has no market code, ArgumentOutOfRangeException is
                     // thrown from inside this catch and propagates.
-                    market = GetEncoding(Regex.Matches(output, regex)[0].Groups[1].ToString().ToUpper().Trim());
+                    encodingName = GetEncoding(Regex.Matches(output, regex)[0].Groups[1].ToString().ToUpper().Trim());
                 }
 
                 XmlSerializer serializer = new XmlSerializer(typeof(VDoc));
@@ -121,9 +120,9 @@ namespace TALTANOR.Common
                 // from being written on the root.
                 nameSpace.Add("", "");
                 // false overwrites the whole file rather than appending.
-                using (StreamWriter writer = new StreamWriter(filePath, false, Encoding.GetEncoding(market)))
+                using (StreamWriter writer = new StreamWriter(filePath, false, Encoding.GetEncoding(encodingName)))
                 {
-                    serializer.Serialize((TextWriter)writer, vdocData, nameSpace);
+                    serializer.Serialize(writer, vdocData, nameSpace);
                 }
             }
             catch (DirectoryNotFoundException)

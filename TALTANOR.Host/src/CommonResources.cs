@@ -121,13 +121,13 @@ namespace TALTANOR.Host
         }
 
        
-        private const string _updateMechanismVersionInfoURL_SettingsKey = @"str_UpdateMechanism";
+        private const string _updateMechanismType_SettingsKey = @"str_UpdateMechanism";
         private const string defaultUpdateMechanismType = "Customer";
         public static string UpdateMechanismType
         {
             get
             {
-                string result = GetSettingStringValue(_updateMechanismVersionInfoURL_SettingsKey);
+                string result = GetSettingStringValue(_updateMechanismType_SettingsKey);
 
                 // A missing or empty setting falls back to "Customer" and is saved, so the first
                 // read also writes the settings file.
@@ -136,14 +136,14 @@ namespace TALTANOR.Host
                     result = defaultUpdateMechanismType;
 
                     // Save Setting
-                    SetSettingStringValue(_updateMechanismVersionInfoURL_SettingsKey, result);
+                    SetSettingStringValue(_updateMechanismType_SettingsKey, result);
                 }
 
                 return result;
             }
             set
             {
-                SetSettingStringValue(_updateMechanismVersionInfoURL_SettingsKey, value);
+                SetSettingStringValue(_updateMechanismType_SettingsKey, value);
             }
         }
 

@@ -351,8 +351,8 @@ namespace TALTANOR.Update
             else if (CommonResources.Application_Configuration == CommonResources.RDConfigurationFileLocation)
                 MODE = APPMODES[RDMODE];
 
-            string drive_currentLocation = AppDomain.CurrentDomain.BaseDirectory;
-            string OUSAppPath = Path.Combine(drive_currentLocation, "TALTANOR." + OUSAPP);
+            string baseDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            string OUSAppPath = Path.Combine(baseDirectory, "TALTANOR." + OUSAPP);
             Logger.WriteLine("OUSInfo: Do Update - Mode=" + MODE + "   Path=" + OUSAppPath);
 
             try
