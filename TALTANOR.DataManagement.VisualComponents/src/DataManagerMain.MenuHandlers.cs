@@ -579,7 +579,7 @@ namespace TALTANOR.DataManagement.VisualComponents
                 // Clear resources
                 if (null != bitmapPrint)
                 {
-                    ((IDisposable)bitmapPrint).Dispose();
+                    bitmapPrint.Dispose();
                 }
             }
         }

@@ -86,7 +86,7 @@ namespace TALTANOR.DataManagement.VisualComponents
             set
             {
                 // Only the Tag is replaced. The row's text and sub-items still show the old file.
-                ucFilesListView.Items[index].Tag = (object)value;
+                ucFilesListView.Items[index].Tag = value;
             }
         }
 

@@ -296,7 +296,7 @@ namespace TALTANOR.Viewer.XMLCodesViewer
             PackageStore.AddPackage(packageUri, package);
             using (XpsDocument xpsDocument1 = new XpsDocument(package, CompressionOption.NotCompressed, packageUri.ToString()))
             {
-                XpsDocument.CreateXpsDocumentWriter(xpsDocument1).Write((DocumentPaginator)codesFileDocumentPaginator);
+                XpsDocument.CreateXpsDocumentWriter(xpsDocument1).Write(codesFileDocumentPaginator);
                 // Passing true forces a reload, so the preview shows what was just written.
                 FixedDocument = xpsDocument1.GetFixedDocumentSequence().References[0].GetDocument(true);
             }

@@ -334,7 +334,7 @@ namespace TALTANOR.Update
 
             if (updates.Count > 0)
             {
-                Update = (IUpdate)updates[updates.Count - 1];
+                Update = updates[updates.Count - 1];
                 Update.PayloadType = PayloadType.Software;
             }
             else

@@ -274,7 +274,7 @@ namespace TALTANOR.Update
         {
             try
             {
-                FileInfo fi = new FileInfo(((IUpdate)this).FullPath);
+                FileInfo fi = new FileInfo(this.FullPath);
                 return (Math.Abs(fi.Length - Size) < 2000);
             }
             catch
@@ -285,7 +285,7 @@ namespace TALTANOR.Update
 
         int IComparable<IUpdate>.CompareTo(IUpdate other)
         {
-            return ((IUpdate)this).Version.CompareTo(other.Version);
+            return this.Version.CompareTo(other.Version);
         }
     }
 
@@ -446,7 +446,7 @@ namespace TALTANOR.Update
         {
             List<IUpdate> result = new List<IUpdate>();
             foreach (Update u in _serviceUpdates)
-                result.Add(u as IUpdate);
+                result.Add(u);
 
             return result;
         }
@@ -460,7 +460,7 @@ namespace TALTANOR.Update
                 string tmp = typeName.ToLower();
                 foreach (Update u in _serviceUpdates)
                     if (u.Type.ToLower() == tmp)
-                        result.Add(u as IUpdate);
+                        result.Add(u);
             }
             return result;
         }
