@@ -728,8 +728,8 @@ namespace TALTANOR.Common
 				// read must return exactly the marshalled struct size, so a file shorter than that
 				// is rejected and the catch returns an empty ModisHeaderInfo.
 				int dataSize = System.Runtime.InteropServices.Marshal.SizeOf(modisFileInfo);
-				byte []fileBuffer = new byte[20];
-				int len = fs.Read(fileBuffer,  0,  20);
+				byte []fileBuffer = new byte[MODISFileInfo.MODIS_INFO_HEADER_SIZE];
+				int len = fs.Read(fileBuffer,  0,  MODISFileInfo.MODIS_INFO_HEADER_SIZE);
 				if (len != dataSize) 
 				{
 					throw new System.Exception("Incorrect number of bytes read [" + len + "]! File: " + this.FullFileName);
@@ -855,8 +855,8 @@ namespace TALTANOR.Common
 				modisFileInfo.yearIdx = modisFileInfo.makerIdx = modisFileInfo.testAreaIdx = modisFileInfo.testResultIdx = 0;
 				fs = this.FileInfo.Open(System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite);
 				writesize = System.Runtime.InteropServices.Marshal.SizeOf(modisFileInfo);
-				bytearray = new byte[20];
-				if (fs.Read(bytearray,  0,  20) != writesize)
+				bytearray = new byte[MODISFileInfo.MODIS_INFO_HEADER_SIZE];
+				if (fs.Read(bytearray,  0,  MODISFileInfo.MODIS_INFO_HEADER_SIZE) != writesize)
 				{
 					return false;
 				}
@@ -869,7 +869,7 @@ namespace TALTANOR.Common
 
 				// The first four bytes, the stamp, are copied back unchanged, so only the four
 				// index fields are rewritten.
-				byte []setbytes = new byte[20];
+				byte []setbytes = new byte[MODISFileInfo.MODIS_INFO_HEADER_SIZE];
 				for (int i = 0; i < 4; ++i)
 				{
 					setbytes[i] = bytearray[i];
@@ -943,7 +943,7 @@ namespace TALTANOR.Common
 				// The header is rewritten in place at offset 0, over the 20 bytes just read. The
 				// rest of the file is not touched.
 				fs.Position = 0;
-				fs.Write(setbytes,  0,  20);
+				fs.Write(setbytes,  0,  MODISFileInfo.MODIS_INFO_HEADER_SIZE);
 			}
 			catch (System.Exception ex)
 			{
@@ -979,7 +979,7 @@ namespace TALTANOR.Common
 				// The scope header is the ASCII text before the first "@@". If there is no "@@",
 				// IndexOf returns -1, Substring throws, and the catch returns a default
 				// ScopeHeaderInfo.
-				string scopeHeader = strBuffer.Substring(0, strBuffer.IndexOf("@@"));
+				string scopeHeader = strBuffer.Substring(0, strBuffer.IndexOf(ScopeFileInfo.HEADER_SEPERATOR));
 				headerInfo.DeSerialize(scopeHeader);
 			}
 			catch
@@ -1018,7 +1018,7 @@ namespace TALTANOR.Common
 
 				// Everything from the first "@@" to the end of the file is kept byte for byte.
 				// Only the text in front of it is replaced by the newly serialized header.
-				int idIndex = strBuffer.IndexOf("@@");
+				int idIndex = strBuffer.IndexOf(ScopeFileInfo.HEADER_SEPERATOR);
 				string customHeader = scopeHeaderInfo.Serialize();
 				
 				// Read the rest of the file
