@@ -139,9 +139,9 @@ namespace TALTANOR.Viewer.XMLCodesViewer.Helpers
                 documentTitlePanel.Children.Add(contentLoadModePanel);
             }
 
-            Label titlePanel = new Label
+            Label titleLabel = new Label
             {
-                FontSize = 36,
+                FontSize = _documentTitleFontSize,
                 FontWeight = FontWeights.Bold,
                 Foreground = _documentTitleTextColor,
                 Content = documentTitle
@@ -149,7 +149,7 @@ namespace TALTANOR.Viewer.XMLCodesViewer.Helpers
 
             // On screen the title label is Children[1]. The checkbox handlers read it by that
             // index.
-            documentTitlePanel.Children.Add(titlePanel);
+            documentTitlePanel.Children.Add(titleLabel);
 
             BlockUIContainer titleContainer = new BlockUIContainer
             {
