@@ -66,15 +66,18 @@ namespace TALTANOR.Update
             State = UpdateState.Applying;
             ApplyUpdateBeginEventArgs arg = new ApplyUpdateBeginEventArgs();
 
-            arg.CloseApp = true;
-
-            LaunchUpdateInstaller(update.FullPath);
+            // The app closes only when the installer started; otherwise the apply is reported
+            // as failed.
+            arg.CloseApp = LaunchUpdateInstaller(update.FullPath);
 
             if (m_updateApplyBegin != null) m_updateApplyBegin(this, arg);
+
+            if (!arg.CloseApp && m_updateApplyComplete != null) m_updateApplyComplete(this, new ApplyUpdateCompleteEventArgs());
         }
 
-        private void LaunchUpdateInstaller(string installerPath)
+        private bool LaunchUpdateInstaller(string installerPath)
         {
+            bool started = false;
             Logger.WriteLine("AppUpdater: Enter LaunchUpdateInstaller.");
 
             CommonUtilities.stopTALTANORAutoStart();
@@ -86,6 +89,7 @@ namespace TALTANOR.Update
                     Logger.WriteLine("Shell: Start New Installer Proc.");
                     _process.StartInfo = new System.Diagnostics.ProcessStartInfo(installerPath);
                     _process.Start();
+                    started = true;
                 }
                 else
                 {
@@ -97,6 +101,7 @@ namespace TALTANOR.Update
                 Logger.WriteLine("Shell: Proc Start Error:" + e.Message);
             }
             Logger.WriteLine("AppUpdater: Exit LaunchUpdateInstaller.");
+            return started;
         }
 
         public override string Type
