@@ -175,9 +175,49 @@ namespace TALTANOR.Tests
             Assert.Equal(1, Answer(DialogResult.Cancel, Find<Button>(wizard, "btnInstall").PerformClick));
             Assert.True(Find<Control>(wizard, "pageGot").Visible && _shell.Visible);
 
+            // The downloaded installer is made runnable, as an installer is on Windows.
+            Process.Start("chmod", "+x \"" + _download.Replace('\\', '/') + "\"").WaitForExit();
             Assert.Equal(1, Answer(DialogResult.OK, Find<Button>(wizard, "btnInstall").PerformClick));
             Pump(() => !_shell.Visible, "the program was not closed");
             Assert.True(Find<Control>(wizard, "pageApplying").Visible);
+        }
+
+        [Fact]
+        public void AnInstallerThatCannotStartLeavesTheProgramOpenOnTheFailedPage()
+        {
+            UpdateManager wizard = StartProgramWithUpdate(0);
+            Find<Button>(wizard, "btnDownload").PerformClick();
+            Pump(() => Find<Control>(wizard, "pageGot").Visible, "the download did not end on the install page");
+
+            Assert.Equal(1, Answer(DialogResult.OK, Find<Button>(wizard, "btnInstall").PerformClick));
+            Pump(() => Find<Control>(wizard, "pageFailed").Visible, "the failed start was not shown");
+
+            Assert.True(_shell.Visible && wizard.Enabled);
+            Assert.True(Find<Button>(wizard, "btnFinish").Enabled);
+        }
+
+        [Fact]
+        public void CancellingWithoutAPromptAsksNothingAndClosesTheWizard()
+        {
+            UpdateManager wizard = StartProgramWithUpdate(0);
+            Find<Button>(wizard, "btnDownload").PerformClick();
+            Pump(() => Find<Control>(wizard, "pageGot").Visible, "the download did not end on the install page");
+
+            Assert.Equal(0, Answer(DialogResult.Yes, () => Assert.True(wizard.CancelUpdate(false))));
+            Pump(() => wizard.IsDisposed, "the wizard was not closed");
+        }
+
+        [Fact]
+        public void AnUpdateHandedToTheWizardOpensItOnTheFoundPage()
+        {
+            using (UpdateManager wizard = new UpdateManager(new AppUpdater("http://127.0.0.1/", UpdateMechanismTypes.Production)))
+            {
+                wizard.Show(UpdateManager.ShowState.State_Found,
+                    new TALTANOR.Update.Update { Version = System.Version.Parse(Version), Size = 1048576, Description = "Handed in" });
+
+                Assert.True(Find<Control>(wizard, "pageFound").Visible);
+                Assert.Equal("Handed in", Find<Label>(wizard, "lblUpdateDescription").Text);
+            }
         }
 
         [Fact]

@@ -157,7 +157,12 @@ namespace TALTANOR.Update.VisualComponents
         /// </summary>
         protected override void OnShown(EventArgs e)
         {
-            if (this._update != null)
+            // A plain update, handed in without extended data, gets the application's found page.
+            if (this._update != null && this._updateEx == null)
+            {
+                this.SetForAppUpdateFound();
+            }
+            else if (this._update != null)
             {
                 this.SetForUpdateFound();
             }
@@ -170,9 +175,11 @@ namespace TALTANOR.Update.VisualComponents
 
         protected override void OnClosing(CancelEventArgs e)
         {
-            // Only an updater that is neither New nor Complete needs confirmation. CancelUpdate
-            // returns false when the user answers No, and that keeps the form open.
-            if (this._updater.State != UpdateState.New && this._updater.State != UpdateState.Complete)
+            // Only an updater that is neither New, Complete nor already Canceled needs
+            // confirmation; Canceled is also the state in which CancelUpdate closes the form.
+            // CancelUpdate returns false when the user answers No, and that keeps the form open.
+            if (this._updater.State != UpdateState.New && this._updater.State != UpdateState.Complete &&
+                this._updater.State != UpdateState.Canceled)
             {
                 e.Cancel = !this.CancelUpdate();
             }
@@ -445,10 +452,10 @@ namespace TALTANOR.Update.VisualComponents
             this.Enabled = true;
             if (success)
             {
-                // Success requires _updateEx to be set, either from the check or from the apply
-                // event. Continue picks the next payload and moves to State_Continue, so Next
+                // Without _updateEx, from the check or from the apply event, there is nothing to
+                // continue. Continue picks the next payload and moves to State_Continue, so Next
                 // re-enters SetForUpdateFound.
-                if (this._updateEx.Continue)
+                if (this._updateEx != null && this._updateEx.Continue)
                 {
                     if (this._updateEx.RequireFullUpgrade)
                     {
