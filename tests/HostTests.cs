@@ -26,6 +26,7 @@ namespace TALTANOR.Tests
             manager.Initialize(new XtServiceBroker());
 
             Assert.Equal(new[] { "First", "Second" }, manager.Select(m => m.Name).ToArray());
+            Assert.True(manager.Contains(manager.First().InnerModule));
         }
 
         [Fact]

@@ -310,7 +310,7 @@ namespace TALTANOR.Host
 
             internal bool FindByXtModule(TALTANORModule module)
             {
-                return module == m_xtModule;
+                return module.InnerModule == m_xtModule;
             }
         }
     }
