@@ -59,6 +59,11 @@ namespace TALTANOR.Tests
             Assert.Equal("cold start" + Environment.NewLine + "stall", file.GetAdditionalInfo());
             Assert.Equal(2010, file.GetHeaderInfo().Year);
             Assert.Equal("Ford", file.GetHeaderInfo().Make);
+
+            // Quotes, ampersands and angle brackets are escaped, so the file stays well-formed XML.
+            Assert.True(file.SetAdditionalInfo("\"R&D\" <idle>"));
+            System.Xml.Linq.XDocument.Load(path);
+            Assert.Equal("\"R&D\" <idle>", file.GetAdditionalInfo());
         }
 
         [Fact]

@@ -63,6 +63,20 @@ namespace TALTANOR.Tests
         }
 
         [Fact]
+        public void AStampWithItsTopBitSetIsReadAndKept()
+        {
+            string path = MakeDataFile("RUN4.LSM", 30, 1, 2, 0, "note");
+            byte[] data = File.ReadAllBytes(path);
+            data[3] = 0x9A;
+            File.WriteAllBytes(path, data);
+
+            Assert.Equal(2009, new DortatroFile(path).GetHeaderInfo().Year);
+            Assert.True(new DortatroFile(path).SetHeaderInfo(2012, "Ford", string.Empty, string.Empty, string.Empty));
+            Assert.Equal(2012, new DortatroFile(path).GetHeaderInfo().Year);
+            Assert.Equal(0x9A, File.ReadAllBytes(path)[3]);
+        }
+
+        [Fact]
         public void UnselectedYearIsWrittenAsTheNoSelectionPattern()
         {
             string path = MakeDataFile("RUN3.LSS", 30, 1, 2, 0, "note");

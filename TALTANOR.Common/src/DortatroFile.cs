@@ -444,9 +444,9 @@ namespace TALTANOR.Common
 							// to the end of the description attribute.
 							notes = System.Text.RegularExpressions.Regex.Match(line, "[Dd][Ee][Ss][Cc][Rr][Ii][Pp][Tt][Ii][Oo][Nn]=\"(.*)\"").Groups[1].Value;
 							// Line breaks are stored as XML character references inside the
-							// attribute and turned back into CRLF here. SetPIDSAdditionalInfo does
-							// the reverse.
-							notes = notes.Replace("&#xD;&#xA;", Environment.NewLine);
+							// attribute and turned back into CRLF here, and the escaped XML
+							// characters are decoded. SetPIDSAdditionalInfo does the reverse.
+							notes = System.Net.WebUtility.HtmlDecode(notes.Replace("&#xD;&#xA;", Environment.NewLine));
 							break;
 						}
 					}
@@ -466,7 +466,7 @@ namespace TALTANOR.Common
 
 			try
 			{
-				additionalInfoString = additionalInfoString.Replace(Environment.NewLine, "&#xD;&#xA;");
+				additionalInfoString = System.Security.SecurityElement.Escape(additionalInfoString).Replace(Environment.NewLine, "&#xD;&#xA;");
 				Cursor.Current = Cursors.WaitCursor;
 
 				using (StreamReader sr = File.OpenText(this.FileInfo.FullName))
@@ -740,7 +740,7 @@ namespace TALTANOR.Common
 				bs2 = fileBuffer[1] << 8;
 				bs3 = fileBuffer[2] << 16;
 				bs4 = fileBuffer[3] << 24;
-				modisFileInfo.dwStamp = Convert.ToUInt32(bs1 + bs2 + bs3 + bs4);
+				modisFileInfo.dwStamp = (uint)(bs1 + bs2 + bs3 + bs4);
 
 				bs1 = fileBuffer[4];
 				bs2 = fileBuffer[5] << 8;
@@ -865,7 +865,7 @@ namespace TALTANOR.Common
 				bs2 = bytearray[1] << 8;
 				bs3 = bytearray[2] << 16;
 				bs4 = bytearray[3] << 24;
-				modisFileInfo.dwStamp = Convert.ToUInt32(bs1 + bs2 + bs3 + bs4);
+				modisFileInfo.dwStamp = (uint)(bs1 + bs2 + bs3 + bs4);
 
 				// The first four bytes, the stamp, are copied back unchanged, so only the four
 				// index fields are rewritten.
