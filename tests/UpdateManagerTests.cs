@@ -110,6 +110,13 @@ namespace TALTANOR.Tests
             return Application.OpenForms.OfType<UpdateManager>().Single();
         }
 
+        // Clicks Download and waits for the install page.
+        private static void Download(UpdateManager wizard)
+        {
+            Find<Button>(wizard, "btnDownload").PerformClick();
+            Pump(() => Find<Control>(wizard, "pageGot").Visible, "the download did not end on the install page");
+        }
+
         [Fact]
         public void AnUpdateFoundAtStartShowsTheWizardOnItsFoundPage()
         {
@@ -143,8 +150,7 @@ namespace TALTANOR.Tests
 
             Assert.Equal(1, Answer(DialogResult.No, Find<Button>(wizard, "btnCancel").PerformClick));
             Assert.True(wizard.Visible);
-            Find<Button>(wizard, "btnDownload").PerformClick();
-            Pump(() => Find<Control>(wizard, "pageGot").Visible, "the download did not end on the install page");
+            Download(wizard);
 
             Assert.True(Find<Button>(wizard, "btnInstall").Enabled);
             Assert.Equal(File.ReadAllBytes(Path.Combine(UpdateService.Folder, Package)), File.ReadAllBytes(_download));
@@ -154,8 +160,7 @@ namespace TALTANOR.Tests
         public void CancellingAfterTheDownloadDeletesItAndClosesTheWizard()
         {
             UpdateManager wizard = StartProgramWithUpdate(0);
-            Find<Button>(wizard, "btnDownload").PerformClick();
-            Pump(() => Find<Control>(wizard, "pageGot").Visible, "the download did not end on the install page");
+            Download(wizard);
 
             Assert.Equal(1, Answer(DialogResult.Yes, Find<Button>(wizard, "btnCancel").PerformClick));
             Pump(() => wizard.IsDisposed, "the wizard was not closed");
@@ -168,8 +173,7 @@ namespace TALTANOR.Tests
         public void InstallingClosesTheProgramSoTheInstallerCanReplaceIt()
         {
             UpdateManager wizard = StartProgramWithUpdate(0);
-            Find<Button>(wizard, "btnDownload").PerformClick();
-            Pump(() => Find<Control>(wizard, "pageGot").Visible, "the download did not end on the install page");
+            Download(wizard);
 
             // Cancel at the warning that the program closes leaves the wizard where it was.
             Assert.Equal(1, Answer(DialogResult.Cancel, Find<Button>(wizard, "btnInstall").PerformClick));
@@ -186,8 +190,7 @@ namespace TALTANOR.Tests
         public void AnInstallerThatCannotStartLeavesTheProgramOpenOnTheFailedPage()
         {
             UpdateManager wizard = StartProgramWithUpdate(0);
-            Find<Button>(wizard, "btnDownload").PerformClick();
-            Pump(() => Find<Control>(wizard, "pageGot").Visible, "the download did not end on the install page");
+            Download(wizard);
 
             Assert.Equal(1, Answer(DialogResult.OK, Find<Button>(wizard, "btnInstall").PerformClick));
             Pump(() => Find<Control>(wizard, "pageFailed").Visible, "the failed start was not shown");
@@ -200,8 +203,7 @@ namespace TALTANOR.Tests
         public void CancellingWithoutAPromptAsksNothingAndClosesTheWizard()
         {
             UpdateManager wizard = StartProgramWithUpdate(0);
-            Find<Button>(wizard, "btnDownload").PerformClick();
-            Pump(() => Find<Control>(wizard, "pageGot").Visible, "the download did not end on the install page");
+            Download(wizard);
 
             Assert.Equal(0, Answer(DialogResult.Yes, () => Assert.True(wizard.CancelUpdate(false))));
             Pump(() => wizard.IsDisposed, "the wizard was not closed");
